@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+
+namespace AutoBackup.Helpers
+{
+    public class Convertor
+    {
+        public static List<T> ConvertDataTable<T>(DataTable dt)
+        {
+            List<T> data = new List<T>();
+            foreach (DataRow row in dt.Rows)
+            {
+                T item = GetItem<T>(row);
+                data.Add(item);
+            }
+            return data;
+        }
+        /// <summary>
+        /// Copies each column into the public property whose name matches exactly. Unmatched
+        /// columns and properties are skipped. T needs a public parameterless constructor, and
+        /// values are assigned without type conversion.
+        /// </summary>
+        public static T GetItem<T>(DataRow dr)
+        {
+            Type temp = typeof(T);
+            T obj = Activator.CreateInstance<T>();
+
+            foreach (DataColumn column in dr.Table.Columns)
+            {
+                foreach (PropertyInfo pro in temp.GetProperties())
+                {
+                    if (pro.Name == column.ColumnName)
+                    {
+                        if (dr[column.ColumnName] is DBNull)
+                        {
+                            // A DBNull column is given the int 0.
+                            pro.SetValue(obj, 0, null);
+                        }
+                        else
+                        {
+                            pro.SetValue(obj, dr[column.ColumnName], null);
+                        }
+
+                    }
+                    else
+                    {
+                        continue;
+                    }
+                }
+            }
+            return obj;
+        }
+    }
+}

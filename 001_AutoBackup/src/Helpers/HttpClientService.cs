@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using System.Net.Http;
+using System.Net.Http.Headers;
+
+namespace AutoBackup.Helpers
+{
+    public class HttpClientService
+    {
+        /// <summary>
+        /// Posts the content as JSON and blocks until the reply arrives. Error status codes come
+        /// back in the response and are not thrown.
+        /// </summary>
+        public static HttpResponseMessage Post(string uri, object content)
+        {
+            HttpContent cont = new StringContent(JsonConvert.SerializeObject(content));
+            cont.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (var client = new HttpClient())
+            {
+                var response = client.PostAsync(uri, cont).Result;
+                return response;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+
+namespace Db_Backup_Job_Creator.Helper
+{
+    public class FileSizeFormatter
+    {
+        static readonly string[] suffixes = { "Bytes", "KB", "MB", "GB", "TB", "PB" };
+        public static string FormatSize(ulong bytes)
+        {
+            int counter = 0;
+            decimal number = (decimal)bytes;
+            while (Math.Round(number / 1024) >= 1)
+            {
+                number /= 1024;
+                counter++;
+            }
+            return string.Format("{0:n1}{1}", number, suffixes[counter]);
+        }
+
+        public static int GetSizeInMB(ulong bytes)
+        {
+            int counter = 0;
+            decimal number = (decimal)bytes;
+            while (Math.Round(number / 1024) >= 1)
+            {
+                number /= 1024;
+                counter++;
+            }
+            return (int)number;
+        }
+
+        public static double ConvertBytesToMegabytes(ulong bytes)
+        {
+          return    (float)bytes / 1024f / 1024f;
+        }
+    }
+}

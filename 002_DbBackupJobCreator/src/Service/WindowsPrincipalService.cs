@@ -1,0 +1,16 @@
+using System.Security.Principal;
+
+namespace Db_Backup_Job_Creator.Service
+{
+    public class WindowsPrincipalService
+    {
+        public static bool IsAppRunInAdminMode()
+        {
+            var windows = WindowsIdentity.GetCurrent();
+            WindowsPrincipal principal = new WindowsPrincipal(windows);
+
+            return principal.IsInRole(WindowsBuiltInRole.Administrator);
+        }
+
+    }
+}
