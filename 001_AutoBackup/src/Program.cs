@@ -1,4 +1,3 @@
-using AutoBackup.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

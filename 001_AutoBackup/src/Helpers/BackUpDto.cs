@@ -1,5 +1,3 @@
-using AutoBackup.Properties;
-
 namespace AutoBackup.Helpers
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Dropbox.Api.Files;
 using System;
 
 namespace AutoBackup.Helpers

@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using System.Net.Http;
-using AutoBackup.ParsiValidator;
 using ParsizLicense;
 using ParsizLicense.Dto;
 using ParsizLicense.Errors;

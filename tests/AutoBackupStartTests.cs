@@ -1,0 +1,30 @@
+using System.Reflection;
+using System.Windows.Forms;
+using AutoBackup;
+using Xunit;
+
+namespace Tests
+{
+    public class AutoBackupStartTests
+    {
+        static void Main(params string[] args) =>
+            typeof(FrmMain).Assembly.GetType("AutoBackup.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { args });
+
+        [Theory]
+        [InlineData()]
+        [InlineData("abc")]
+        public void BadArgumentShowsErrorAndExits(params string[] args)
+        {
+            string shown = null;
+            Ui.WhenShown<FrmShowError>(f =>
+            {
+                shown = Ui.Find<Label>(f, l => true).Text;
+                Ui.Press(f, "تایید");
+            });
+            Main(args);
+            Assert.Equal("دریافت اطلاعات با خطا مواجه شد", shown);
+        }
+    }
+}
