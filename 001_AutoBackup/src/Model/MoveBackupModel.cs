@@ -21,6 +21,6 @@ namespace AutoBackup.Model
 
         public LicenseResult LicenseResult { get; set; } = new LicenseResult();
         public TaskActivityLogModel ActivityLogModel { get; set; } = new TaskActivityLogModel();
-        public List<Alphaleonis.Win32.Filesystem.FileInfo> ShouldNotBeDeletedFiles { get; set; } = new List<Alphaleonis.Win32.Filesystem.FileInfo>();
+        public List<System.IO.FileInfo> ShouldNotBeDeletedFiles { get; set; } = new List<System.IO.FileInfo>();
     }
 }
