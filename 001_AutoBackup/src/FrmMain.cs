@@ -2,9 +2,11 @@ using AutoBackup.Helpers;
 using AutoBackup.Model;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Windows.Forms;
 
@@ -276,8 +278,8 @@ namespace AutoBackup
             if (backUp.LimitCount.HasValue)
             {
                 foreach (FileInfo old in new DirectoryInfo(model.Task.DestinationFolder).GetFiles()
-                    .OrderByDescending(f => f.LastWriteTime).Skip((int)backUp.LimitCount.Value)
-                    .Where(f => !model.ShouldNotBeDeletedFiles.Any(s => s.FullName == f.FullName)))
+                    .Where(f => !model.ShouldNotBeDeletedFiles.Any(s => s.FullName == f.FullName))
+                    .OrderByDescending(f => f.LastWriteTime).Skip((int)backUp.LimitCount.Value - model.ShouldNotBeDeletedFiles.Count))
                 {
                     try
                     {
@@ -308,6 +310,10 @@ namespace AutoBackup
             {
                 using (var client = new SmtpClient(setting.SmtpServer, int.Parse(setting.SmtpPort)))
                 {
+                    // .NET's SmtpClient takes the delivery method of system.net/mailSettings itself; Mono's does not.
+                    var smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                    client.DeliveryMethod = smtp.DeliveryMethod;
+                    client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
                     client.Credentials = new NetworkCredential(setting.EmailUsername, setting.EmailPassword);
                     foreach (TaskEmail email in task.TaskEmail)
                     {
