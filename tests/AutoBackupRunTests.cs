@@ -12,17 +12,25 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The run of one task (FrmMain.Run, behind the licence check) on folders and a database made here.</summary>
-    public class AutoBackupRunTests
+    public class AutoBackupRunTests : IDisposable
     {
         // What the licence check hands to the run; the stand-in never produces it, so the tests begin behind the check.
         static readonly LicenseIsValid License = new LicenseIsValid { Result = new LicenseResult { Result = new LicenseDetails() } };
         static readonly DateTime Now = DateTime.Now;
         static readonly string MailFolder = "/tmp/autobackup-mail";
-        readonly string src = NewFolder(), dest = NewFolder();
+        readonly string root = Path.Combine(Path.GetTempPath(), "ab-" + Guid.NewGuid().ToString("N"));
+        readonly string src, dest;
 
-        public AutoBackupRunTests() => Db.Reset();
+        public AutoBackupRunTests()
+        {
+            Db.Reset();
+            src = NewFolder();
+            dest = NewFolder();
+        }
 
-        static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ab-" + Guid.NewGuid().ToString("N"))).FullName;
+        public void Dispose() => Directory.Delete(root, true);
+
+        string NewFolder() => Directory.CreateDirectory(Path.Combine(root, Guid.NewGuid().ToString("N"))).FullName;
 
         static void Write(string folder, string name, DateTime written, int bytes = 10)
         {
