@@ -1,5 +1,5 @@
-using Db_Backup_Job_Creator.Model;
-using Db_Backup_Job_Creator.Service;
+using AutoBackup.Model;
+using AutoBackup.Helpers;
 using FarsiMessageBox;
 using System;
 using System.Data.SqlClient;
@@ -41,7 +41,7 @@ namespace Db_Backup_Job_Creator
         private Button btnTestConnection;
         private long taskId = 0;
 
-        private BackUpCreatorEntities db = new BackUpCreatorEntities();
+        private MelvalorDbEntities db = new MelvalorDbEntities();
         public DatabaseSetting(long taskId)
         {
             InitializeComponent();

@@ -1,9 +1,10 @@
 using BCrypt.Net;
 using Db_Backup_Job_Creator.Dtos;
 using Db_Backup_Job_Creator.Forms;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using Db_Backup_Job_Creator.Properties;
 using Db_Backup_Job_Creator.Service;
+using AutoBackup.Helpers;
 using FarsiMessageBox;
 using Microsoft.Win32.TaskScheduler;
 using System;
@@ -21,6 +22,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using MessageBox = FarsiMessageBox.MessageBox;
+using TaskDto = Db_Backup_Job_Creator.Dtos.TaskDto;
 
 namespace Db_Backup_Job_Creator
 {
@@ -33,7 +35,7 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         SqlConnection cnn;
         SqlCommand cmd;
-        private BackUpCreatorEntities db = new BackUpCreatorEntities();
+        private MelvalorDbEntities db = new MelvalorDbEntities();
 
         /// <summary>
         /// -1 means no row was under the last right-click. The menu opens only for rows 0 and up.
@@ -111,7 +113,7 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         public void LoadDataGridView()
         {
-            using (var rr = new BackUpCreatorEntities())
+            using (var rr = new MelvalorDbEntities())
             {
                 // Get all records in your table
                 var query = rr.Tasks?.AsEnumerable().Select(t => new TaskItems
@@ -221,7 +223,7 @@ namespace Db_Backup_Job_Creator
         {
 
             var selectedRow = Convert.ToInt32(dgvTaskList.Rows[position_xy_mouse_row].Cells[0].Value);
-            db = new BackUpCreatorEntities();
+            db = new MelvalorDbEntities();
             string str = e.ClickedItem.Name.ToString();
             switch (str)
             {
@@ -391,7 +393,7 @@ namespace Db_Backup_Job_Creator
                     break;
                 case "edit":
                     // The editor gets its own context, separate from db.
-                    var dbContext = new BackUpCreatorEntities();
+                    var dbContext = new MelvalorDbEntities();
                     var row = dbContext.Tasks.FirstOrDefault(t => t.Id == selectedRow);
                     // The culture change is not reverted. Later parsing and formatting on this
                     // thread, such as Convert.ToDateTime in LoadDataGridView, uses en-US.
@@ -1188,7 +1190,7 @@ namespace Db_Backup_Job_Creator
         private void dgvTaskList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int taskId;
-            BackUpCreatorEntities e1 = new BackUpCreatorEntities();
+            MelvalorDbEntities e1 = new MelvalorDbEntities();
             try
             {
                 taskId = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);

@@ -9,8 +9,8 @@ using System.Net.Mail;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Db_Backup_Job_Creator.Dtos;
-using Db_Backup_Job_Creator.Model;
-using Db_Backup_Job_Creator.parameter;
+using AutoBackup.Model;
+using AutoBackup.Helpers;
 using Db_Backup_Job_Creator.Service;
 using FarsiMessageBox;
 using Microsoft.Win32.TaskScheduler;
@@ -193,7 +193,7 @@ namespace Db_Backup_Job_Creator
             db.Dispose();
             // A new context drops entities cached before the dialog, so changes saved by
             // DatabaseSetting are read fresh.
-            db = new BackUpCreatorEntities();
+            db = new MelvalorDbEntities();
         }
 
         private void frmMainLayout_FormClosing(object sender, FormClosingEventArgs e)
@@ -540,7 +540,7 @@ namespace Db_Backup_Job_Creator
                     return DaysOfTheWeek.Sunday;
 
                 default:
-                    return DaysOfTheWeek.AllWeek;
+                    return DaysOfTheWeek.AllDays;
             }
         }
         /// <summary>
@@ -549,8 +549,8 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         private Microsoft.Win32.TaskScheduler.DaysOfTheWeek GetTaskDays()
         {
-            var query = Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllWeek;
-            query = query & ~Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllWeek; // Empty out the flag variable
+            var query = Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays;
+            query = query & ~Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays; // Empty out the flag variable
 
             if (chkMonday.Checked)
                 query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Monday;

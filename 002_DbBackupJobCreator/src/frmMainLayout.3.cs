@@ -1,11 +1,11 @@
 using Db_Backup_Job_Creator.Dtos;
 using Db_Backup_Job_Creator.Forms;
-using Db_Backup_Job_Creator.Helpers;
-using Db_Backup_Job_Creator.Model;
-using Db_Backup_Job_Creator.parameter;
+using AutoBackup.Helpers;
+using AutoBackup.Model;
 using Db_Backup_Job_Creator.Service;
 using FarsiMessageBox;
 using Newtonsoft.Json;
+using TaskDto = Db_Backup_Job_Creator.Dtos.TaskDto;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -278,7 +278,7 @@ namespace Db_Backup_Job_Creator
             // The settings dialog stores its choice through its own context. The task is read back
             // in a new context so Find goes to the database instead of returning a cached, stale
             // entity, and the status labels then reflect what was saved.
-            using (var finaldb = new BackUpCreatorEntities())
+            using (var finaldb = new MelvalorDbEntities())
             {
                 var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
                 createBackUpDTO.Task = result;
@@ -290,7 +290,7 @@ namespace Db_Backup_Job_Creator
         {
             FrmSelectOneDrive formFrmSelectGoogleDrive = new FrmSelectOneDrive(createBackUpDTO.Task.Id);
             formFrmSelectGoogleDrive.ShowDialog();
-            using (var finaldb = new BackUpCreatorEntities())
+            using (var finaldb = new MelvalorDbEntities())
             {
                 var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
                 createBackUpDTO.Task = result;
@@ -315,7 +315,7 @@ namespace Db_Backup_Job_Creator
             FrmSelectFtp formFtp = new FrmSelectFtp(createBackUpDTO.Task.Id);
             formFtp.ShowDialog();
 
-            using (var finaldb = new BackUpCreatorEntities())
+            using (var finaldb = new MelvalorDbEntities())
             {
                 var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
                 createBackUpDTO.Task = result;
@@ -385,7 +385,7 @@ namespace Db_Backup_Job_Creator
 
             // This separate context owns the task entity changed below, so finalDb.SaveChanges is
             // the call that stores IsActive.
-            BackUpCreatorEntities finalDb = new BackUpCreatorEntities();
+            MelvalorDbEntities finalDb = new MelvalorDbEntities();
             var task = finalDb.Tasks.FirstOrDefault(t => t.Id == createBackUpDTO.Task.Id);
             var mobiles = finalDb.TaskMobile.Where(t => t.TaskId == task.Id).ToList();
             var emails = finalDb.TaskEmail.Where(t => t.TaskId == task.Id).ToList();
@@ -449,7 +449,7 @@ namespace Db_Backup_Job_Creator
         {
             FrmSelectDropbox formFrmSelectGoogleDrive = new FrmSelectDropbox(createBackUpDTO.Task.Id);
             formFrmSelectGoogleDrive.ShowDialog();
-            using (var finaldb = new BackUpCreatorEntities())
+            using (var finaldb = new MelvalorDbEntities())
             {
                 var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
                 createBackUpDTO.Task = result;
@@ -462,7 +462,7 @@ namespace Db_Backup_Job_Creator
             FrmSelectArvanTask frmSelectArvanTask = new FrmSelectArvanTask(createBackUpDTO.Task.Id);
             frmSelectArvanTask.ShowDialog();
 
-            using (var finaldb = new BackUpCreatorEntities())
+            using (var finaldb = new MelvalorDbEntities())
             {
                 var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
                 createBackUpDTO.Task = result;
@@ -509,9 +509,9 @@ namespace Db_Backup_Job_Creator
             {
                 return;
             }
-            using (BackUpCreatorEntities db = new BackUpCreatorEntities())
+            using (MelvalorDbEntities db = new MelvalorDbEntities())
             {
-                var tasks = db.Tasks?.AsEnumerable().Select(s => new TaskItems { id = s.Id, name = s.TaskName, type = s.TaskType, IsActive = s.IsActive == true }).ToList();
+                var tasks = db.Tasks?.AsEnumerable().Select(s => new TaskItems { Id = s.Id, TaskName = s.TaskName, TaskType = s.TaskType, IsActive = s.IsActive == true }).ToList();
                 _taskScheduler.dgvTaskList.DataSource = tasks;
                 _taskScheduler.dgvTaskList.ClearSelection();
 

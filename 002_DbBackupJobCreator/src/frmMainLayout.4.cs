@@ -12,9 +12,8 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
 using Db_Backup_Job_Creator.Forms;
-using Db_Backup_Job_Creator.Model;
-using Db_Backup_Job_Creator.parameter;
-using Db_Backup_Job_Creator.Service;
+using AutoBackup.Model;
+using AutoBackup.Helpers;
 using FarsiMessageBox;
 using File = System.IO.File;
 using RestSharp;
@@ -107,7 +106,7 @@ namespace Db_Backup_Job_Creator
                             try
                             {
                               await SyncWithApi(task);
-                              using (var finalDb = new BackUpCreatorEntities())
+                              using (var finalDb = new MelvalorDbEntities())
                               {
                                   Tasks sTask = finalDb.Tasks.Find(task.Id);
                                   sTask.IsSyncWithApi = true;
@@ -202,7 +201,7 @@ namespace Db_Backup_Job_Creator
                         try
                         {
                             await SyncWithApi(task);
-                            using (var finalDb = new BackUpCreatorEntities())
+                            using (var finalDb = new MelvalorDbEntities())
                             {
                                 Tasks sTask = finalDb.Tasks.Find(task.Id);
                                 sTask.IsSyncWithApi = true;
@@ -286,7 +285,7 @@ namespace Db_Backup_Job_Creator
             var frmSelectMegaUploadTask = new FrmSelectMegaUploadTask(createBackUpDTO.Task.Id);
             frmSelectMegaUploadTask.ShowDialog();
 
-            using (var tmpDb = new BackUpCreatorEntities())
+            using (var tmpDb = new MelvalorDbEntities())
             {
                 createBackUpDTO.Task = tmpDb.Tasks.Find(createBackUpDTO.Task.Id);
             }

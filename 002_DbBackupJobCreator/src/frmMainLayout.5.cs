@@ -3,21 +3,19 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using Task = System.Threading.Tasks.Task;
 using Microsoft.Win32;
 using System.Security.Principal;
-using Db_Backup_Job_Creator.Resources;
 using FarsiMessageBox;
 using System.Data.SqlClient;
-using Db_Backup_Job_Creator.Validations;
 using Db_Backup_Job_Creator.Dtos;
-using Db_Backup_Job_Creator.BackupModule;
 using Exception = System.Exception;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace Db_Backup_Job_Creator
 {
-    public partial class frmMainLayout : Form
+    public partial class frmMainMenu : Form
     {
         #region مدیریت پایگاه داده
 

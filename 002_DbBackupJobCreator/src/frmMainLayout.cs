@@ -1,9 +1,9 @@
 #region Using Directives
 
 using Db_Backup_Job_Creator.Dtos;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using Db_Backup_Job_Creator.Properties;
-using Db_Backup_Job_Creator.Service;
+using AutoBackup.Helpers;
 using FarsiMessageBox;
 using System;
 using System.Collections.Generic;
@@ -22,7 +22,7 @@ namespace Db_Backup_Job_Creator
     {
         public static string OS_FORMAT;
         private static Setting _userSetting;
-        private BackUpCreatorEntities db = new BackUpCreatorEntities();
+        private MelvalorDbEntities db = new MelvalorDbEntities();
         private string connectionString = null;
 
         private System.Data.SqlClient.SqlConnection cnn;

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Net.Mail;
+using System.Net.NetworkInformation;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace AutoBackup.Helpers
 {
@@ -51,6 +54,36 @@ namespace AutoBackup.Helpers
                 }
             }
             return obj;
+        }
+
+        /// <summary>
+        /// Shows the no-network message and returns false when no network interface is up;
+        /// otherwise returns true.
+        /// </summary>
+        public static bool ShowMessageIsServerNotConnected()
+        {
+            if (NetworkInterface.GetIsNetworkAvailable())
+            {
+                return true;
+            }
+            MessageBox.Show(
+                "عدم دسترسی به شبکه",
+                "عدم دسترسی به اینترنت",
+                MessageBoxButtons.OK,
+                MessageBoxIcon.Error);
+            return false;
+        }
+
+        public static bool IsValidEmailAddress(string email)
+        {
+            try
+            {
+                return new MailAddress(email).Address == email;
+            }
+            catch
+            {
+                return false;
+            }
         }
     }
 }

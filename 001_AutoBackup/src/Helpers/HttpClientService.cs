@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
+using System.Threading.Tasks;
 
 namespace AutoBackup.Helpers
 {
@@ -17,6 +18,21 @@ namespace AutoBackup.Helpers
             using (var client = new HttpClient())
             {
                 var response = client.PostAsync(uri, cont).Result;
+                return response;
+            }
+        }
+
+        /// <summary>
+        /// Posts the content as JSON without blocking. Error status codes come back in the
+        /// response and are not thrown.
+        /// </summary>
+        public static async Task<HttpResponseMessage> PostAsync(string uri, object content)
+        {
+            HttpContent cont = new StringContent(JsonConvert.SerializeObject(content));
+            cont.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            using (var client = new HttpClient())
+            {
+                var response = await client.PostAsync(uri, cont);
                 return response;
             }
         }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
+using System.Threading.Tasks;
+using AutoBackup.Model;
 using ParsizLicense;
 using ParsizLicense.Dto;
 using ParsizLicense.Errors;
@@ -112,6 +115,18 @@ namespace AutoBackup.Helpers
                 return licenseIsValid;
             }
         }
+        /// <summary>
+        /// Fetches this customer's licences from the licence server. A failed request throws to
+        /// the caller.
+        /// </summary>
+        public static async Task<List<CustomerLicenses>> GetCustomerLicenses()
+        {
+            HttpResponseMessage response = await HttpClientService.PostAsync("http://license.example/api/License/GetCustomerLicenses",
+                new { ProductId = 1, HardwareId = GetHardwareId() });
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<List<CustomerLicenses>>
+                (await response.Content.ReadAsStringAsync());
+        }
+
         private static string GetLicenseErrorMessage(Codes errorCode)
         {
             switch (errorCode)

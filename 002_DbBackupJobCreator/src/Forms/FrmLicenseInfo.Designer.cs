@@ -5,13 +5,13 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Db_Backup_Job_Creator.Service;
+using AutoBackup.Helpers;
 
 namespace Db_Backup_Job_Creator.Forms
 {
     public class FrmLicenseInfo : Form
     {
-        private readonly Model.BackUpCreatorEntities _db;
+        private readonly AutoBackup.Model.MelvalorDbEntities _db;
         private DataGridView dgvLicense;
         private DataGridViewTextBoxColumn licenseKey;
         private DataGridViewTextBoxColumn licenseType;
@@ -25,14 +25,14 @@ namespace Db_Backup_Job_Creator.Forms
         public FrmLicenseInfo()
         {
             InitializeComponent();
-            _db = new Model.BackUpCreatorEntities();
+            _db = new AutoBackup.Model.MelvalorDbEntities();
         }
 
         private async void FrmLicenseInfo_Load(object sender, System.EventArgs e)
         {
             dgvLicense.AllowUserToOrderColumns = true;
 
-            var licenses = new List<Model.CustomerLicenses>();
+            var licenses = new List<AutoBackup.Model.CustomerLicenses>();
             try
             {
                 licenses = await LicenseManagerService.GetCustomerLicenses();

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Db_Backup_Job_Creator.Classes;
+using AutoBackup.Helpers;
 using Db_Backup_Job_Creator.Forms.CloudStorage;
 using Db_Backup_Job_Creator.Forms.ExternalStorage;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using FarsiMessageBox;
 using Db_Backup_Job_Creator.parameter;
 using MessageBox = FarsiMessageBox.MessageBox;
@@ -22,7 +22,7 @@ namespace Db_Backup_Job_Creator.Forms
         /// One context lives as long as the form. Entities read from it stay tracked, so changing
         /// their properties and calling SaveChanges writes them back.
         /// </summary>
-        private readonly BackUpCreatorEntities db;
+        private readonly MelvalorDbEntities db;
         /// <summary>
         /// Row index recorded by whichever grid was last right-clicked. Each menu handler reads it
         /// back against its own grid, so it must be set in the same right-click that shows that
@@ -38,7 +38,7 @@ namespace Db_Backup_Job_Creator.Forms
             InitializeComponent();
             // The context is created after InitializeComponent but before Load, and every loader
             // called from Load depends on it.
-            db = new BackUpCreatorEntities();
+            db = new MelvalorDbEntities();
         }
 
         private void btnSaveEmail_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using Db_Backup_Job_Creator.Dtos;
-using Db_Backup_Job_Creator.parameter;
+using AutoBackup.Helpers;
 using Newtonsoft.Json;
+using TaskDto = Db_Backup_Job_Creator.Dtos.TaskDto;
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -1,5 +1,5 @@
 using BCrypt.Net;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Threading;
