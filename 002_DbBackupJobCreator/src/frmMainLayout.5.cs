@@ -10,6 +10,7 @@ using System.Security.Principal;
 using FarsiMessageBox;
 using System.Data.SqlClient;
 using Db_Backup_Job_Creator.Dtos;
+using Db_Backup_Job_Creator.Forms;
 using Exception = System.Exception;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -134,12 +135,12 @@ namespace Db_Backup_Job_Creator
                 return;
             }
 
-
+            TaskConfig();
         }
 
         private void TaskConfig()
         {
-           
+            mdiForm.ShowForm(new TaskScheduler());
         }
         #endregion
 
@@ -222,6 +223,7 @@ namespace Db_Backup_Job_Creator
 
         private void btnlogout_Click(object sender, EventArgs e)
         {
+            Application.Exit();
         }
 
         private void UsersManagement()
@@ -240,7 +242,7 @@ namespace Db_Backup_Job_Creator
 
         private void btnCreateTask_Click(object sender, EventArgs e)
         {
-
+            new frmNewTask(null).ShowDialog();
         }
     }
 }
