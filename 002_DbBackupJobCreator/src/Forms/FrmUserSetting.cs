@@ -602,6 +602,9 @@ namespace Db_Backup_Job_Creator.Forms
                 case DefaultParameters.ExternalStorage.GoogleDrive:
                     return db.Tasks.Any(s => s.GoogleDriveId == storageId);
 
+                case DefaultParameters.ExternalStorage.MegaUpload:
+                    return db.Tasks.Any(s => s.MegaUploadId == storageId);
+
                 default: return false;
             }
         }
@@ -720,7 +723,7 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.DropBox))
+                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.MegaUpload))
                         {
                             MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
                             return;
