@@ -751,7 +751,7 @@ namespace Db_Backup_Job_Creator
                         Task = task,
                         Username = UserName
                     };
-                    var dbFRM = new DB(cBackup);
+                    var dbFRM = new DatabaseSetting(cBackup.Task.Id);
                     dbFRM.ShowDialog();
                 }
             }
