@@ -5,6 +5,7 @@ namespace Db_Backup_Job_Creator
     {
         public BackupReport() : base(null)
         {
+            Text = "گزارش پشتیبان ها";
         }
     }
 }
