@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AutoBackup.Helpers;
 using AutoBackup.Model;
 using Db_Backup_Job_Creator.Dtos;
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using AutoBackup.Helpers;
 using AutoBackup.Model;
 
 namespace Db_Backup_Job_Creator.Forms

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using AutoBackup.Helpers;
 using AutoBackup.Model;
 
 namespace Db_Backup_Job_Creator.Forms

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using AutoBackup.Helpers;
 using AutoBackup.Model;
 
 namespace Db_Backup_Job_Creator.Forms
