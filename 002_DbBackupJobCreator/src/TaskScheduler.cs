@@ -233,9 +233,8 @@ namespace Db_Backup_Job_Creator
                 case "filelog":
                     new Db_Backup_Job_Creator.Forms.TaskExecutingLogs(selectedRow).ShowDialog();
                     break;
-                // Launches AutoBackUp.exe with the task id and "true" as its only arguments. The
-                // file name has no directory, so Path.GetDirectoryName returns an empty string and
-                // the working directory stays the current one.
+                // Launches AutoBackUp.exe from the program's folder, with the task id and "true"
+                // as its only arguments.
                 case "forceExec":
                     if (MessageBox.Show("", "آیا از اجرای سریع این وظیفه  مطمئن هستید؟", FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Question) == DialogResult.Yes)
                     {
@@ -280,7 +279,7 @@ namespace Db_Backup_Job_Creator
                             var destinationPass = Encoding.UTF8.GetBytes(task.DestinationPassword);
                             task.DestinationPassword = Convert.ToBase64String(destinationPass);
 
-                            var FileName = "AutoBackUp.exe";
+                            var FileName = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
 
                             var proc1 = new System.Diagnostics.Process
                             {
