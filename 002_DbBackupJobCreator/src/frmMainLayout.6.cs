@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,7 +26,7 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         private void btn_jobs_Click(object sender, EventArgs e)
         {
-            if (txtRemoteSourceAddress.ForeColor == SystemColors.GrayText || string.IsNullOrEmpty(txtRemoteSourceAddress.Text))
+            if (txtRemoteSourceAddress.Text == @"\\IP\Shared Folder Name =>\\192.168.1.20\test" || string.IsNullOrEmpty(txtRemoteSourceAddress.Text))
             {
                 FarsiMessageBox.MessageBox.Show("هشدار", "لطفا آدرس پوشه فایل پشتیبان را وارد نمایید", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Warning);
                 return;
