@@ -288,9 +288,9 @@ namespace Db_Backup_Job_Creator
             // 
             // frmMainMenu
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1150, 640);
+            this.ClientSize = new System.Drawing.Size(1100, 640);
             this.Controls.Add(this.pnlContent);
             this.Controls.Add(this.PnlBackUpJob);
             this.Controls.Add(this.PnlDBConnection);
