@@ -73,6 +73,21 @@ namespace Tests
         public static object Call(object target, string method, params object[] args) =>
             target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
 
+        /// <summary>As Ui.WhenShown, once the form's Load is over (no message box open).</summary>
+        public static void WhenSettled<T>(Action<T> act) where T : Form =>
+            Ui.WhenShown<T>(f =>
+            {
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    if (Application.OpenForms.Cast<Form>().Any(b => b.Visible && b.GetType().Namespace == "FarsiMessageBox")) return;
+                    timer.Stop();
+                    timer.Dispose();
+                    act(f);
+                };
+                timer.Start();
+            });
+
         public static void Pump(int ms = 300)
         {
             for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; Thread.Sleep(10)) Application.DoEvents();
@@ -194,7 +209,7 @@ namespace Tests
             string name = null;
             using (new MessageBoxes())
             {
-                Ui.WhenShown<frmMainLayout>(f =>
+                Data.WhenSettled<frmMainLayout>(f =>
                 {
                     name = Data.C<TextBox>(f, "txtTaskName").Text;
                     f.Close();

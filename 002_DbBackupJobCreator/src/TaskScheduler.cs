@@ -141,7 +141,7 @@ namespace Db_Backup_Job_Creator
                 foreach (DataGridViewRow gridRow in dgvTaskList.Rows)
                 {
                     // Access the value of the "Status" cell in the current row
-                    object cellValue = gridRow.Cells[7].Value;
+                    object cellValue = gridRow.Cells[8].Value;
 
                     // Check the value and set the color accordingly
                     if (!Convert.ToBoolean(cellValue))
@@ -493,6 +493,7 @@ namespace Db_Backup_Job_Creator
                                 db.TaskExcutingLog.RemoveRange(task.TaskExcutingLog);
                                 db.TaskEmail.RemoveRange(task.TaskEmail);
                                 db.TaskMobile.RemoveRange(task.TaskMobile);
+                                db.TaskActivityErrors.RemoveRange(task.TaskActivityLog.SelectMany(l => l.TaskActivityErrors));
                                 db.TaskActivityLog.RemoveRange(task.TaskActivityLog);
                                 db.TaskBlackListFiles.RemoveRange(task.TaskBlackListFiles);
 
@@ -1282,7 +1283,7 @@ namespace Db_Backup_Job_Creator
             foreach (DataGridViewRow gridRow in dgvTaskList.Rows)
             {
                 // Access the value of the "Status" cell in the current row
-                object cellValue = gridRow.Cells[7].Value;
+                object cellValue = gridRow.Cells[8].Value;
 
                 // Check the value and set the color accordingly
                 if (!Convert.ToBoolean(cellValue))

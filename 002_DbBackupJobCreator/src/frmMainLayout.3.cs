@@ -515,10 +515,10 @@ namespace Db_Backup_Job_Creator
                 _taskScheduler.dgvTaskList.DataSource = tasks;
                 _taskScheduler.dgvTaskList.ClearSelection();
 
-                // Column 7 is read as the active flag, and inactive tasks are shown in light
+                // Column 8 is read as the active flag, and inactive tasks are shown in light
                 // coral.
                 foreach (DataGridViewRow row in _taskScheduler.dgvTaskList.Rows)
-                    if (Convert.ToBoolean(row.Cells[7].Value) == false)
+                    if (Convert.ToBoolean(row.Cells[8].Value) == false)
                     {
                         row.DefaultCellStyle.BackColor = Color.LightCoral;
                     }
