@@ -107,17 +107,17 @@ namespace Tests
             using (var boxes = new MessageBoxes())
             {
                 var editor = Open(id);
-                Ui.WhenShown<DatabaseSetting>(f =>
-                {
-                    C<TextBox>(f, "tb_server").Text = "sql.invalid";
-                    C<TextBox>(f, "tb_id").Text = "sa";
-                    C<TextBox>(f, "tb_password").Text = "x";
-                    C<Button>(f, "button1").PerformClick();
-                    f.Close();
-                });
                 C<Button>(editor, "btnSelectDatabase").PerformClick();
-                Assert.True(boxes.Shown("ارتباط با پایگاه داده برقرار نشد"));
+                Assert.True(boxes.Shown("حطا در فعال  سازی SQL AGENT"));
                 editor.Close();
+
+                // The database screen the button opens once SQL Agent answers.
+                var settings = new DatabaseSetting(id);
+                settings.Show();
+                C<TextBox>(settings, "tb_server").Text = "sql.invalid";
+                C<Button>(settings, "button1").PerformClick();
+                Assert.True(boxes.Shown("ارتباط با پایگاه داده برقرار نشد"));
+                settings.Close();
             }
         }
     }

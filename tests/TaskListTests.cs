@@ -28,8 +28,15 @@ namespace Tests
         {
             timer.Tick += (s, e) =>
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Namespace == "FarsiMessageBox" && answered.Add(f)).ToList())
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm" && answered.Add(f)).ToList())
                 {
+                    if (box.GetType().Namespace != "FarsiMessageBox")
+                    {
+                        // System.Windows.Forms.MessageBox, as Mono draws it.
+                        Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                        continue;
+                    }
                     Texts.Add(string.Join(" ", Ui.All<Label>(box).Select(l => l.Text)));
                     var buttons = Ui.All<Button>(box).ToList();
                     (buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes) ?? buttons.First(b => b.DialogResult == DialogResult.OK)).PerformClick();
@@ -233,16 +240,14 @@ namespace Tests
             using (new MessageBoxes()) Menu(list, id, "forceExec");
             list.Close();
 
-            // AutoBackUp runs under mono as "AutoBackUp.exe <id> true" and stops at the licence
-            // refusal, which it logs before showing its error form.
-            Func<string> started = () => Directory.GetDirectories("/proc").Select(p => Path.Combine(p, "cmdline"))
-                .Select(c => { try { return File.ReadAllText(c).Replace('\0', ' '); } catch { return ""; } })
-                .FirstOrDefault(c => c.Contains(Path.Combine(folder, "AutoBackUp.exe") + " " + id + " true"));
-            for (var i = 0; i < 100 && (!File.Exists(log) || !File.ReadAllText(log).Substring(logged).Contains(LicenceMessage)); i++) Thread.Sleep(100);
-            var pids = Directory.GetDirectories("/proc").Where(p => File.Exists(Path.Combine(p, "cmdline")) && (File.ReadAllText(Path.Combine(p, "cmdline")).Replace('\0', ' ')).Contains(Path.Combine(folder, "AutoBackUp.exe") + " " + id + " true")).Select(p => int.Parse(Path.GetFileName(p))).ToList();
+            // AutoBackUp runs under mono as ".../AutoBackUp.exe <id> true", logs the licence
+            // refusal and shows its error form; the test ends the process it started.
+            var command = Path.Combine(folder, "AutoBackUp.exe") + " " + id + " true";
+            for (var i = 0; i < 100 && !(File.Exists(log) && File.ReadAllText(log).Substring(logged).Contains(LicenceMessage)); i++) Thread.Sleep(100);
+            var pids = Process.GetProcesses().Where(p => { try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Replace('\0', ' ').Contains(command); } catch (IOException) { return false; } }).ToList();
             Assert.NotEmpty(pids);
             Assert.Contains(LicenceMessage, File.ReadAllText(log).Substring(logged));
-            pids.ForEach(p => Process.GetProcessById(p).Kill());
+            pids.ForEach(p => p.Kill());
         }
     
         [Fact]
