@@ -3,21 +3,20 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32.TaskScheduler;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using Task = System.Threading.Tasks.Task;
 using Microsoft.Win32;
 using System.Security.Principal;
-using Db_Backup_Job_Creator.Resources;
 using FarsiMessageBox;
 using System.Data.SqlClient;
-using Db_Backup_Job_Creator.Validations;
 using Db_Backup_Job_Creator.Dtos;
-using Db_Backup_Job_Creator.BackupModule;
+using Db_Backup_Job_Creator.Forms;
 using Exception = System.Exception;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace Db_Backup_Job_Creator
 {
-    public partial class frmMainLayout : Form
+    public partial class frmMainMenu : Form
     {
         #region مدیریت پایگاه داده
 
@@ -136,12 +135,12 @@ namespace Db_Backup_Job_Creator
                 return;
             }
 
-
+            TaskConfig();
         }
 
         private void TaskConfig()
         {
-           
+            mdiForm.ShowForm(new TaskScheduler());
         }
         #endregion
 
@@ -224,6 +223,7 @@ namespace Db_Backup_Job_Creator
 
         private void btnlogout_Click(object sender, EventArgs e)
         {
+            Application.Exit();
         }
 
         private void UsersManagement()
@@ -242,7 +242,7 @@ namespace Db_Backup_Job_Creator
 
         private void btnCreateTask_Click(object sender, EventArgs e)
         {
-
+            new frmNewTask(null).ShowDialog();
         }
     }
 }

@@ -5,10 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
-using Db_Backup_Job_Creator.Classes;
+using AutoBackup.Helpers;
 using Db_Backup_Job_Creator.Forms.CloudStorage;
 using Db_Backup_Job_Creator.Forms.ExternalStorage;
-using Db_Backup_Job_Creator.Model;
+using AutoBackup.Model;
 using FarsiMessageBox;
 using Db_Backup_Job_Creator.parameter;
 using MessageBox = FarsiMessageBox.MessageBox;
@@ -22,7 +22,7 @@ namespace Db_Backup_Job_Creator.Forms
         /// One context lives as long as the form. Entities read from it stay tracked, so changing
         /// their properties and calling SaveChanges writes them back.
         /// </summary>
-        private readonly BackUpCreatorEntities db;
+        private readonly MelvalorDbEntities db;
         /// <summary>
         /// Row index recorded by whichever grid was last right-clicked. Each menu handler reads it
         /// back against its own grid, so it must be set in the same right-click that shows that
@@ -38,7 +38,7 @@ namespace Db_Backup_Job_Creator.Forms
             InitializeComponent();
             // The context is created after InitializeComponent but before Load, and every loader
             // called from Load depends on it.
-            db = new BackUpCreatorEntities();
+            db = new MelvalorDbEntities();
         }
 
         private void btnSaveEmail_Click(object sender, EventArgs e)
@@ -602,6 +602,9 @@ namespace Db_Backup_Job_Creator.Forms
                 case DefaultParameters.ExternalStorage.GoogleDrive:
                     return db.Tasks.Any(s => s.GoogleDriveId == storageId);
 
+                case DefaultParameters.ExternalStorage.MegaUpload:
+                    return db.Tasks.Any(s => s.MegaUploadId == storageId);
+
                 default: return false;
             }
         }
@@ -720,7 +723,7 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.DropBox))
+                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.MegaUpload))
                         {
                             MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
                             return;
