@@ -6,11 +6,12 @@ namespace Db_Backup_Job_Creator.Dtos
     public static class ConvertTime
     {
         /// <summary>
-        /// Gives the date and time in the Persian calendar, as ConvertToPersian writes it.
+        /// Gives the date and time in the Persian calendar, as ConvertToPersian writes it; no time
+        /// (a mobile added by the editor has none) gives an empty text.
         /// </summary>
         public static string ToShamsi(string dateTime)
         {
-            return ConvertToPersian.Convert(Convert.ToDateTime(dateTime));
+            return string.IsNullOrEmpty(dateTime) ? "" : ConvertToPersian.Convert(Convert.ToDateTime(dateTime));
         }
 
         /// <summary>
