@@ -118,8 +118,9 @@ namespace Db_Backup_Job_Creator
         /// <summary>
         /// Creates the SQL Server Agent backup job(s) on the open cnn: one job per week day when
         /// days are given, named BackName plus the day (the names DeleteBackup and TaskScheduler
-        /// delete), otherwise one job named BackName. Each job writes prefix_database_date.bak
-        /// into the source folder at BackUpTime. Sets globalBackupName and returns the days text.
+        /// delete), otherwise one job named BackName. Each job writes BackName_prefix_date.bak into
+        /// the source folder at BackUpTime, where AutoBackUp takes the newest BackName*.bak. Sets
+        /// globalBackupName and returns the days text.
         /// </summary>
         private string createJobs(string prefix, Tasks task, bool isFull, string[] weekDays)
         {
@@ -141,7 +142,7 @@ namespace Db_Backup_Job_Creator
                     " EXEC msdb.dbo.sp_add_jobserver @job_name = @name;", cnn);
                 cmd.Parameters.AddWithValue("@name", globalBackupName + day);
                 cmd.Parameters.AddWithValue("@database", task.DatabaseName);
-                cmd.Parameters.AddWithValue("@file", Path.Combine(backUp.SourceFolder, prefix + "_" + task.DatabaseName + "_"));
+                cmd.Parameters.AddWithValue("@file", Path.Combine(backUp.SourceFolder, globalBackupName + "_" + prefix + "_"));
                 cmd.Parameters.AddWithValue("@options", isFull ? "INIT" : "DIFFERENTIAL, INIT");
                 cmd.Parameters.AddWithValue("@freqType", day == "" ? 4 : 8);
                 cmd.Parameters.AddWithValue("@freqInterval", day == "" ? 1 : 1 << Array.IndexOf(dayNames, day.Substring(0, 3)));
