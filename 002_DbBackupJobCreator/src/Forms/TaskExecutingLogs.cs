@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using AutoBackup.Model;
+using Db_Backup_Job_Creator.parameter;
 
 namespace Db_Backup_Job_Creator.Forms
 {
@@ -40,10 +41,10 @@ namespace Db_Backup_Job_Creator.Forms
             _taskId = taskId;
         }
 
-        /// <summary>TaskFeatureStatus: 1 not set, 2 done, 3 error.</summary>
         private static string StatusText(long status)
         {
-            return status == 2 ? "موفق" : status == 3 ? "ناموفق" : "-";
+            return status == (long)DefaultParameters.TaskFeatureStatus.IsDone ? "موفق"
+                : status == (long)DefaultParameters.TaskFeatureStatus.IsError ? "ناموفق" : "-";
         }
 
         private void TaskExecutingLogs_Load(object sender, EventArgs e)

@@ -16,7 +16,6 @@ namespace Db_Backup_Job_Creator.Forms
     /// </summary>
     public class frmNewTask : Form
     {
-        private readonly TaskScheduler _taskScheduler;
         private readonly MelvalorDbEntities db = new MelvalorDbEntities();
 
         private IContainer components = null;
@@ -46,7 +45,6 @@ namespace Db_Backup_Job_Creator.Forms
         public frmNewTask(TaskScheduler taskScheduler)
         {
             InitializeComponent();
-            _taskScheduler = taskScheduler;
         }
 
         private void frmNewTask_Load(object sender, EventArgs e)
