@@ -89,6 +89,11 @@ namespace Tests
         {
             Db.Reset();
             var id = AddTask("Files");
+            using (var db = new MelvalorDbEntities())
+            {
+                db.Tasks.Find(id).WeekDays = "Monday ";
+                db.SaveChanges();
+            }
             using (new MessageBoxes())
             {
                 var editor = Open(id);
@@ -104,6 +109,7 @@ namespace Tests
                 editor.Close();
                 Assert.Contains(System.IO.Path.GetTempPath(), shown);
                 Assert.Contains("Files-FULL", shown);
+                Assert.Contains("Monday ", shown);
             }
         }
 

@@ -41,7 +41,15 @@ namespace Tests
             {
                 main.Show();
                 Ui.Press(main, "مدیریت وظایف");
-                Assert.IsType<TaskScheduler>(Shown(main));
+                var list = Assert.IsType<TaskScheduler>(Shown(main));
+                Ui.WhenShown<frmNewTask>(f =>
+                {
+                    Data.C<TextBox>(f, "txtTaskName").Text = "Nightly";
+                    Data.C<TextBox>(f, "txtRemoteDestinationAddress").Text = System.IO.Path.GetTempPath();
+                    Ui.Press(f, "ثبت وظیفه");
+                });
+                Ui.Press(main, "ایجاد وظیفه جدید");
+                Assert.Equal("Nightly", Assert.Single(list.dgvTaskList.Rows.Cast<DataGridViewRow>()).Cells[1].Value);
                 Ui.Press(main, "گزارش پشتیبان گیری ها");
                 Assert.IsType<BackupReport>(Shown(main));
                 Ui.Press(main, "کاربران");
@@ -50,11 +58,6 @@ namespace Tests
                 Assert.IsType<FrmUserSetting>(Shown(main));
                 Ui.Press(main, "اطلاعات لایسنس");
                 Assert.IsType<FrmLicenseInfo>(Shown(main));
-
-                bool newTask = false;
-                Ui.WhenShown<frmNewTask>(f => { newTask = true; f.Close(); });
-                Ui.Press(main, "ایجاد وظیفه جدید");
-                Assert.True(newTask);
 
                 Ui.Press(main, "اتصال به پایگاه داده");
                 Assert.True(Visible(main, "PnlDBConnection"));

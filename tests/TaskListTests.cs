@@ -386,6 +386,7 @@ namespace Tests
                 db.TaskMobile.Add(new TaskMobile { TaskId = id, MobileNumber = "09120000000" });
                 db.TaskEmail.Add(new TaskEmail { TaskId = id, EmailAddress = "a@mail.example" });
                 db.TaskBlackListFiles.Add(new TaskBlackListFiles { TaskId = id, FileFormat = ".tmp" });
+                db.FullBackupSnapShot.Add(new FullBackupSnapShot { BackupId = db.BackUp.Single(b => b.TaskId == id).Id, FileName = "a.txt" });
                 db.SaveChanges();
             }
             AddRun(id, DateTime.Now, false, "x");
@@ -404,6 +405,7 @@ namespace Tests
                 Assert.Empty(db.TaskBlackListFiles);
                 Assert.Empty(db.TaskActivityLog);
                 Assert.Empty(db.TaskActivityErrors);
+                Assert.Empty(db.FullBackupSnapShot);
             }
             Assert.Equal(new[] { "Kept" }, Names(list));
             list.Close();

@@ -488,6 +488,7 @@ namespace Db_Backup_Job_Creator
 
                                         }
                                     }
+                                    db.FullBackupSnapShot.RemoveRange(backUp.FullBackupSnapShot);
                                     db.BackUp.Remove(backUp);
                                 }
                                 db.TaskExcutingLog.RemoveRange(task.TaskExcutingLog);

@@ -242,7 +242,10 @@ namespace Db_Backup_Job_Creator
 
         private void btnCreateTask_Click(object sender, EventArgs e)
         {
-            new frmNewTask(null).ShowDialog();
+            if (new frmNewTask(null).ShowDialog() == DialogResult.OK)
+            {
+                pnlContent.Controls.OfType<TaskScheduler>().FirstOrDefault()?.LoadDataGridView();
+            }
         }
     }
 }
