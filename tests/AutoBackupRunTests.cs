@@ -6,23 +6,28 @@ using System.Windows.Forms;
 using AutoBackup;
 using AutoBackup.Helpers;
 using AutoBackup.Model;
+using Db_Backup_Job_Creator.Forms;
+using ICSharpCode.SharpZipLib.Zip;
 using ParsizLicense;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>The run of one task (FrmMain.Run, behind the licence check) on folders and a database made here.</summary>
-    public class AutoBackupRunTests : IDisposable
+    public class AutoBackupRunTests : IDisposable, IClassFixture<Servers>
     {
+        const long NotSet = (long)Parameters.TaskFeatureStatus.NotSet, IsDone = (long)Parameters.TaskFeatureStatus.IsDone, IsError = (long)Parameters.TaskFeatureStatus.IsError;
         // What the licence check hands to the run; the stand-in never produces it, so the tests begin behind the check.
         static readonly LicenseIsValid License = new LicenseIsValid { Result = new LicenseResult { Result = new LicenseDetails() } };
         static readonly DateTime Now = DateTime.Now;
         static readonly string MailFolder = "/tmp/autobackup-mail";
         readonly string root = Path.Combine(Path.GetTempPath(), "ab-" + Guid.NewGuid().ToString("N"));
         readonly string src, dest;
+        readonly Servers servers;
 
-        public AutoBackupRunTests()
+        public AutoBackupRunTests(Servers servers)
         {
+            this.servers = servers;
             Db.Reset();
             src = NewFolder();
             dest = NewFolder();
@@ -222,12 +227,108 @@ namespace Tests
             Assert.True(log.FastExec);
             Assert.Equal(1536, log.FileSize);
             Assert.False(log.IsDone);
-            Assert.Equal((long)Parameters.TaskFeatureStatus.NotSet, log.EmailStatus);
-            Assert.Equal((long)Parameters.TaskFeatureStatus.NotSet, log.SmsStatus);
+            Assert.All(new[] { log.EmailStatus, log.SmsStatus, log.GoogleDriveStatus, log.OneDriveStatus, log.ArvanCloudStatus, log.DropboxStaus, log.FTPStatus, log.MegaUploadStatus },
+                status => Assert.Equal(NotSet, status));
             Assert.StartsWith("100: ", Assert.Single(log.TaskActivityErrors).Message);
             var shown = Ui.Find<ListBox>(form, l => true).Items.Cast<string>().ToList();
             Assert.Contains("a.txt (1.5KB)", shown);
             Assert.Contains(log.TaskActivityErrors.Single().Message, shown);
+        }
+
+        [Fact]
+        public void WithAFilePasswordEachBackupReachesTheDestinationAsAZipThatOpensOnlyWithIt()
+        {
+            File.WriteAllText(Path.Combine(src, "a.txt"), "backup");
+            long id = AddTask(t => t.Filepassword = "p@ss", Files(b => b.IsCut = true));
+
+            Run(id);
+
+            Assert.Empty(Names(src));
+            string zip = Assert.Single(Directory.GetFiles(dest));
+            Assert.Equal("a.txt.zip", Path.GetFileName(zip));
+            using (var file = new ZipFile(zip) { Password = "p@ss" })
+            using (var reader = new StreamReader(file.GetInputStream(file.GetEntry("a.txt"))))
+                Assert.Equal("backup", reader.ReadToEnd());
+            using (var file = new ZipFile(zip))
+                Assert.ThrowsAny<Exception>(() => file.GetInputStream(file.GetEntry("a.txt")).ReadByte());
+        }
+
+        /// <summary>A storage account as FrmCloudStorageSetting stores it, named in the task's column of its type.</summary>
+        static void Name(Tasks task, long type, string bucket, string directory, string token, string secret = null)
+        {
+            var account = new CloudStorageSetting { Type = type, BucketName = bucket, Directory = directory, Token = token, SecretKey = secret };
+            using (var db = new MelvalorDbEntities())
+            {
+                db.CloudStorageSetting.Add(account);
+                db.SaveChanges();
+            }
+            if (type == 0) task.GoogleDriveId = account.Id;
+            if (type == 1) task.OneDriveId = account.Id;
+            if (type == 2) task.ArvanId = account.Id;
+            if (type == 3) task.DropboxId = account.Id;
+            if (type == 4) task.FtpId = account.Id;
+            if (type == 5) task.MegaUploadId = account.Id;
+        }
+
+        static long[] Statuses(TaskActivityLog log) =>
+            new[] { log.GoogleDriveStatus, log.OneDriveStatus, log.ArvanCloudStatus, log.DropboxStaus, log.FTPStatus, log.MegaUploadStatus };
+
+        [Theory]
+        [InlineData(0L, "drive", "folder-id", "token", null, "cloud/googledrive/token/folder-id/{0}")]
+        [InlineData(1L, "onedrive", "backups/daily", "token", null, "cloud/onedrive/token/backups/daily/{0}")]
+        [InlineData(2L, "backups", "http://127.0.0.1:18722", "S3RVER", "S3RVER", "s3/backups/{0}._S3rver_object")]
+        [InlineData(3L, "dropbox", "/backups", "token", null, "cloud/dropbox/token/backups/{0}")]
+        [InlineData(4L, "ftp", "127.0.0.1:18721/backups", "backup", "secret", "ftp/backups/{0}")]
+        [InlineData(5L, "mega", "backups", "user", "pass", "/tmp/autobackup-mega/user/backups/{0}")]
+        public void EachStorageTheTaskNamesGetsTheBackupUnderItsDirectory(long type, string bucket, string directory, string token, string secret, string stored)
+        {
+            string name = Guid.NewGuid().ToString("N") + ".txt";
+            File.WriteAllText(Path.Combine(src, name), "backup");
+            long id = AddTask(t => { t.Filepassword = "p@ss"; Name(t, type, bucket, directory, token, secret); }, Files());
+
+            FrmMain form = Run(id);
+
+            string file = Path.Combine(servers.Root, string.Format(stored, name + ".zip"));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(dest, name + ".zip")), File.ReadAllBytes(file));
+            long[] statuses = Statuses(LastLog(id));
+            Assert.Equal(IsDone, statuses[type]);
+            Assert.Equal(5, statuses.Count(s => s == NotSet));
+            Assert.Contains("ارسال شد به " + bucket + ": " + name + ".zip", Ui.Find<ListBox>(form, l => true).Items.Cast<string>());
+        }
+
+        [Fact]
+        public void StoragesThatRefuseAreErrorsAndTheOtherStorageAndTheMailStillGoAsTheRunHistoryShows()
+        {
+            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
+            Directory.CreateDirectory(MailFolder);
+            ChangeSetting(s => { s.SenderEmailAddress = "backup@mail.example"; s.SmtpServer = "smtp.mail.example"; s.SmtpPort = "587"; });
+            Write(src, "a.txt", Now);
+            long id = AddTask(t =>
+            {
+                t.TaskEmail.Add(new TaskEmail { EmailAddress = "admin@mail.example" });
+                Name(t, 4, "ftp", "127.0.0.1:18721/backups", "backup", "wrong");
+                Name(t, 2, "backups", "http://127.0.0.1:18722", "WRONG", "WRONG");
+                Name(t, 3, "dropbox", "backups", "");
+                Name(t, 0, "drive", "folder-id", "token");
+            }, Files());
+
+            Run(id);
+
+            TaskActivityLog log = LastLog(id);
+            Assert.Equal(new[] { IsDone, NotSet, IsError, IsError, IsError, NotSet }, Statuses(log));
+            Assert.Equal(IsDone, log.EmailStatus);
+            Assert.Single(Directory.GetFiles(MailFolder));
+            Assert.Equal(new[] { "ارسال به backups انجام نشد", "ارسال به dropbox انجام نشد", "ارسال به ftp انجام نشد" },
+                log.TaskActivityErrors.Select(e => e.Message.Split(':')[0]).OrderBy(m => m));
+            string logged = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log"));
+            Assert.All(log.TaskActivityErrors, e => Assert.Contains(e.Message, logged));
+            using (var history = new TaskExecutingLogs((int)id))
+            {
+                history.Show();
+                var row = Ui.All<DataGridView>(history).Single().Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(new[] { "ناموفق", "موفق", "-", "موفق", "-", "ناموفق", "ناموفق", "-", "ناموفق" },
+                    row.Cells.Cast<DataGridViewCell>().Skip(3).Take(9).Select(c => c.Value));
+            }
         }
 
         [Theory]
@@ -285,7 +386,7 @@ namespace Tests
 
             FrmMain form = Run(999);
 
-            Assert.EndsWith("* 130", LastLogLine());
+            Assert.EndsWith("* 130 TaskNotFound: وظیفه مورد نظر پیدا نشد", LastLogLine());
             using (var db = new MelvalorDbEntities())
                 Assert.Empty(db.TaskActivityLog);
             Assert.True(form.IsDisposed);

@@ -1,5 +1,6 @@
 using AutoBackup.Helpers;
 using AutoBackup.Model;
+using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -115,6 +116,7 @@ namespace AutoBackup
                     attachments.AddRange(model.ShouldNotBeDeletedFiles.Skip(written));
                 }
             }
+            UploadBackups(db, model);
             _log.IsDone = _log.TaskActivityErrors.Count == 0;
 
             string text = "وظیفه " + task.TaskName.Replace(Parameters.TaskNamePrefix, "") + " در تاریخ " + DateTime.Now.Convert() +
@@ -225,7 +227,8 @@ namespace AutoBackup
         }
 
         /// <summary>
-        /// Copies the files into the task's destination, then cut, min volume and limit count.
+        /// Copies the files into the task's destination (as a zip with the task's file password,
+        /// where it has one and the file is within MaxSizeAllowToZip), then cut, min volume and limit count.
         /// </summary>
         private void MoveBackup(MoveBackupModel model, List<FileInfo> files)
         {
@@ -233,10 +236,18 @@ namespace AutoBackup
             long size = 0;
             foreach (FileInfo file in files)
             {
-                var target = new FileInfo(Path.Combine(model.Task.DestinationFolder, file.Name));
+                bool zip = !string.IsNullOrEmpty(model.Task.Filepassword) && file.Length <= Parameters.MaxSizeAllowToZip;
+                var target = new FileInfo(Path.Combine(model.Task.DestinationFolder, file.Name + (zip ? ".zip" : "")));
                 try
                 {
-                    file.CopyTo(target.FullName, true);
+                    if (zip)
+                    {
+                        Zip(file, target, model.Task.Filepassword);
+                    }
+                    else
+                    {
+                        file.CopyTo(target.FullName, true);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -291,6 +302,16 @@ namespace AutoBackup
                         AddError(AutoBackupErrors.Codes.DeleteFile, ex.Message);
                     }
                 }
+            }
+        }
+
+        private static void Zip(FileInfo file, FileInfo target, string password)
+        {
+            using (var zip = new ZipOutputStream(target.Create()) { Password = password })
+            using (FileStream source = file.OpenRead())
+            {
+                zip.PutNextEntry(new ZipEntry(file.Name) { DateTime = file.LastWriteTime, Size = file.Length });
+                source.CopyTo(zip);
             }
         }
 
