@@ -17,7 +17,7 @@ namespace Db_Backup_Job_Creator.Forms
             dgvDetails.Rows.Add("زمان", record.BackUpTime);
             dgvDetails.Rows.Add("نوع پشتیبان", record.BackUpType);
             dgvDetails.Rows.Add("تکرار", record.JobType);
-            dgvDetails.Rows.Add("روزهای هفته", record.Tasks?.WeekDays);
+            dgvDetails.Rows.Add("روزهای هفته", record.Tasks.WeekDays);
             dgvDetails.Rows.Add("حداکثر تعداد فایل", record.LimitCount);
             dgvDetails.Rows.Add("حداقل حجم", record.MinVolume);
             dgvDetails.Rows.Add("انتقال همه فایل ها", YesNo(record.IsTransferAll));
