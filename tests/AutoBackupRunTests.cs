@@ -82,6 +82,20 @@ namespace Tests
             }
         }
 
+        /// <summary>The Setting's mail server, whose mail tests/App.config sends to the emptied pickup folder.</summary>
+        static void MailToEmptyPickupFolder(Action<Setting> change = null)
+        {
+            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
+            Directory.CreateDirectory(MailFolder);
+            ChangeSetting(s =>
+            {
+                s.SenderEmailAddress = "backup@mail.example";
+                s.SmtpServer = "smtp.mail.example";
+                s.SmtpPort = "587";
+                change?.Invoke(s);
+            });
+        }
+
         static TaskActivityLog LastLog(long taskId)
         {
             using (var db = new MelvalorDbEntities())
@@ -299,9 +313,7 @@ namespace Tests
         [Fact]
         public void StoragesThatRefuseAreErrorsAndTheOtherStorageAndTheMailStillGoAsTheRunHistoryShows()
         {
-            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
-            Directory.CreateDirectory(MailFolder);
-            ChangeSetting(s => { s.SenderEmailAddress = "backup@mail.example"; s.SmtpServer = "smtp.mail.example"; s.SmtpPort = "587"; });
+            MailToEmptyPickupFolder();
             Write(src, "a.txt", Now);
             long id = AddTask(t =>
             {
@@ -336,15 +348,7 @@ namespace Tests
         [InlineData(0L, false)]
         public void RecipientsGetTheMailWithTheBackupAttachedWhenWithinMaxEmailLength(long maxEmailLength, bool attached)
         {
-            if (Directory.Exists(MailFolder)) Directory.Delete(MailFolder, true);
-            Directory.CreateDirectory(MailFolder);
-            ChangeSetting(s =>
-            {
-                s.SenderEmailAddress = "backup@mail.example";
-                s.SmtpServer = "smtp.mail.example";
-                s.SmtpPort = "587";
-                s.MaxEmailLength = maxEmailLength;
-            });
+            MailToEmptyPickupFolder(s => s.MaxEmailLength = maxEmailLength);
             Write(src, "a.txt", Now, 2048);
             long id = AddTask(t => t.TaskEmail.Add(new TaskEmail { EmailAddress = "admin@mail.example" }), Files(b => b.AttachEmail = true));
 
