@@ -38,8 +38,9 @@ namespace AutoBackup.Helpers
                     {
                         if (dr[column.ColumnName] is DBNull)
                         {
-                            // A DBNull column is given the int 0.
-                            pro.SetValue(obj, 0, null);
+                            // A DBNull column leaves the property at its default: null, or 0 and
+                            // false for a value type.
+                            pro.SetValue(obj, null, null);
                         }
                         else
                         {

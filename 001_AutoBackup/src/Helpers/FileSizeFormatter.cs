@@ -21,14 +21,13 @@ namespace AutoBackup.Helpers
             return string.Format("{0:n1}{1}", number, suffixes[counter]);
         }
         /// <summary>
-        /// Scales the same way and then truncates, so the unit is whichever one was reached: 1536
-        /// bytes gives 1.
+        /// Divides twice, to megabytes, and then truncates: 1536 KB gives 1.
         /// </summary>
         public static int GetSizeInMB(ulong bytes)
         {
             int counter = 0;
             decimal number = (decimal)bytes;
-            while (Math.Round(number / 1024) >= 1)
+            while (counter < 2)
             {
                 number = number / 1024;
                 counter++;

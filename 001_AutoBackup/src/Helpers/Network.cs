@@ -17,7 +17,7 @@ namespace AutoBackup.Helpers
                     UseShellExecute = false,
                     CreateNoWindow = true
                 };
-                Process.Start(processInfo);
+                Process.Start(processInfo)?.Dispose();
             }
         }
     }

@@ -21,7 +21,7 @@ namespace Db_Backup_Job_Creator.Helper
         {
             int counter = 0;
             decimal number = (decimal)bytes;
-            while (Math.Round(number / 1024) >= 1)
+            while (counter < 2)
             {
                 number /= 1024;
                 counter++;
