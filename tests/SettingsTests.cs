@@ -37,6 +37,8 @@ namespace Tests
             using (var boxes = new MessageBoxes())
             {
                 var form = Open();
+                // A multiline box shows its PasswordChar text in the clear.
+                Assert.False(C<TextBox>(form, "txtEmailPassword").Multiline);
                 for (var i = 0; i < values.Length; i++) C<TextBox>(form, EmailBoxes[i]).Text = values[i];
                 Ui.Press(form, "ذخیره");
                 Assert.True(boxes.Shown("اطلاعات با موفقیت ذخیره شد"));
@@ -115,6 +117,15 @@ namespace Tests
             Call(form, handler, null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = item }));
         }
 
+        /// <summary>How many handlers the grid's MouseClick has, each of which opens a menu.</summary>
+        static int MenuHandlers(DataGridView grid)
+        {
+            var key = typeof(Control).GetField("MouseClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                .GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            return events[key].GetInvocationList().Length;
+        }
+
         [Theory]
         [MemberData(nameof(Storages))]
         public void StorageAccountIsAddedEditedAndDeleted(string add, string gridName, string handler, int type, string column)
@@ -139,6 +150,7 @@ namespace Tests
                 MenuOnFirstRow(form, grid, handler, "del");
                 Assert.True(boxes.Shown("اطلاعات با موفقیت حذف شد"));
                 Assert.Empty(Names(grid));
+                Assert.Equal(1, MenuHandlers(grid));
                 form.Close();
             }
             using (var db = new MelvalorDbEntities()) Assert.Empty(db.CloudStorageSetting);

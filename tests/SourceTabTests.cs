@@ -100,6 +100,25 @@ namespace Tests
         }
 
         [Fact]
+        public void LimitCountTakesDigitsAndBackspace()
+        {
+            Db.Reset();
+            using (new MessageBoxes())
+            {
+                var editor = Open(AddTask("Sales", true));
+                var box = C<TextBox>(editor, "txtLimitCount");
+                bool Refused(char key)
+                {
+                    var args = new KeyPressEventArgs(key);
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { args });
+                    return args.Handled;
+                }
+                Assert.Equal((false, false, true), (Refused('5'), Refused('\b'), Refused('x')));
+                editor.Close();
+            }
+        }
+
+        [Fact]
         public void SelectDatabaseFailsIntoItsMessages()
         {
             Db.Reset();
@@ -117,6 +136,12 @@ namespace Tests
                 C<TextBox>(settings, "tb_server").Text = "sql.invalid";
                 C<Button>(settings, "button1").PerformClick();
                 Assert.True(boxes.Shown("ارتباط با پایگاه داده برقرار نشد"));
+                settings.Close();
+
+                // A task id with no row opens the screen with its own defaults.
+                settings = new DatabaseSetting(id + 1);
+                settings.Show();
+                Assert.Equal("sa", C<TextBox>(settings, "tb_id").Text);
                 settings.Close();
             }
         }

@@ -210,21 +210,34 @@ namespace Tests
         public void DoubleClickOpensTheEditorOnThatTask()
         {
             Db.Reset();
-            Data.AddTask("First");
+            var first = Data.AddTask("First", null);
             var id = Data.AddTask("Second");
             var list = OpenList();
             string name = null;
             using (new MessageBoxes())
             {
-                Data.WhenSettled<frmMainLayout>(f =>
+                void DoubleClick(int row)
                 {
-                    name = Data.C<TextBox>(f, "txtTaskName").Text;
-                    f.Close();
-                });
-                list.dgvTaskList.Rows[1].Selected = true;
-                Data.Call(list, "dgvTaskList_CellDoubleClick", list.dgvTaskList, new DataGridViewCellEventArgs(1, 1));
+                    Data.WhenSettled<frmMainLayout>(f =>
+                    {
+                        name = Data.C<TextBox>(f, "txtTaskName").Text;
+                        f.Close();
+                    });
+                    list.dgvTaskList.Rows[row].Selected = true;
+                    Data.Call(list, "dgvTaskList_CellDoubleClick", list.dgvTaskList, new DataGridViewCellEventArgs(1, row));
+                }
+                DoubleClick(1);
+                Assert.Equal("Second", name);
+
+                // A task removed behind the list still opens the editor, empty.
+                using (var db = new MelvalorDbEntities())
+                {
+                    db.Tasks.Remove(db.Tasks.Find(first));
+                    db.SaveChanges();
+                }
+                DoubleClick(0);
+                Assert.Equal("", name);
             }
-            Assert.Equal("Second", name);
             list.Close();
         }
 
@@ -233,6 +246,12 @@ namespace Tests
         {
             Db.Reset();
             var id = Data.AddTask("Fast", isActive: true);
+            using (var db = new MelvalorDbEntities())
+            {
+                var task = db.Tasks.Find(id);
+                task.DestinationPassword = task.BackUp.Single().SourcePassword = null;
+                db.SaveChanges();
+            }
             var folder = Path.GetDirectoryName(typeof(TaskScheduler).Assembly.Location);
             var log = Path.Combine(folder, "log");
             var logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
@@ -363,11 +382,13 @@ namespace Tests
             list.Close();
         }
 
-        [Fact]
-        public void DeactivateSavesInactive()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void DeactivateSavesInactive(bool isDatabase)
         {
             Db.Reset();
-            var id = Data.AddTask("On", false, isActive: true);
+            var id = Data.AddTask("On", isDatabase, isActive: true);
             var list = OpenList();
             Menu(list, id, "changeState");
             using (var db = new MelvalorDbEntities()) Assert.False(db.Tasks.Find(id).IsActive);

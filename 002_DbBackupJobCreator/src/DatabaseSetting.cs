@@ -120,8 +120,8 @@ namespace Db_Backup_Job_Creator
                     task.DatabaseName = Combobox_db.Text;
                     task.Username = tb_id.Text;
                     task.Password = tb_password.Text;
-                    // ServerName.serverName is set only in button1_Click, so this can hold the
-                    // server from an earlier connect rather than the current tb_server text.
+                    // ServerName.serverName is the server of the last connect, by button1_Click or
+                    // by Load for a stored task.
                     task.ServerName2 = ServerName.serverName;
                     db.SaveChanges();
                 }
@@ -140,9 +140,9 @@ namespace Db_Backup_Job_Creator
             btnTestConnection.Visible = false;
 
             var task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
-            // The form is prefilled and connects only when all four stored fields are non-empty;
-            // otherwise the fields keep their designer defaults.
-            if (!string.IsNullOrEmpty(task.DatabaseName) && !string.IsNullOrEmpty(task.InstanceName) && !string.IsNullOrEmpty(task.Username) && !string.IsNullOrEmpty(task.Password))
+            // The form is prefilled and connects only when the task exists and all four stored
+            // fields are non-empty; otherwise the fields keep their designer defaults.
+            if (task != null && !string.IsNullOrEmpty(task.DatabaseName) && !string.IsNullOrEmpty(task.InstanceName) && !string.IsNullOrEmpty(task.Username) && !string.IsNullOrEmpty(task.Password))
             {
                 tb_server.Text = task.InstanceName;
                 tb_id.Text = task.Username;
@@ -150,6 +150,7 @@ namespace Db_Backup_Job_Creator
                 // Runs before the combo text is set, because CreateConnection clears the item
                 // list; setting the text afterwards keeps the stored database name on screen.
                 CreateConnection();
+                ServerName.serverName = task.InstanceName;
                 Combobox_db.Text = task.DatabaseName;
                 TaskScheduler.databaseName = task.DatabaseName;
                 TaskScheduler.instanceName = task.InstanceName;

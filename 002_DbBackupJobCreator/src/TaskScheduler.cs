@@ -136,6 +136,7 @@ namespace Db_Backup_Job_Creator
 
 
                 dgvTaskList.DataSource = result;
+                dgvTaskList.MouseClick -= DgvTaskList_MouseClick;
                 dgvTaskList.MouseClick += new MouseEventHandler(DgvTaskList_MouseClick);
                 dgvTaskList.ClearSelection();
                 foreach (DataGridViewRow gridRow in dgvTaskList.Rows)
@@ -275,10 +276,10 @@ namespace Db_Backup_Job_Creator
                             }
 
                             #endregion
-                            var sourcePass = Encoding.UTF8.GetBytes(backUp.SourcePassword);
+                            var sourcePass = Encoding.UTF8.GetBytes(backUp.SourcePassword ?? "");
                             backUp.SourcePassword = Convert.ToBase64String(sourcePass);
 
-                            var destinationPass = Encoding.UTF8.GetBytes(task.DestinationPassword);
+                            var destinationPass = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
                             task.DestinationPassword = Convert.ToBase64String(destinationPass);
 
                             var FileName = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
@@ -387,7 +388,7 @@ namespace Db_Backup_Job_Creator
 
                     // selectedTask comes from the db created for this click. ChangeTaskState saves
                     // through the same db, so both must stay the same context.
-                    ChangeTaskState(selectedTask);
+                    await ChangeTaskState(selectedTask);
                     LoadDataGridView();
                     break;
                 case "edit":
@@ -487,6 +488,7 @@ namespace Db_Backup_Job_Creator
                                         {
 
                                         }
+                                        cnn.Close();
                                     }
                                     db.FullBackupSnapShot.RemoveRange(backUp.FullBackupSnapShot);
                                     db.BackUp.Remove(backUp);
@@ -615,7 +617,7 @@ namespace Db_Backup_Job_Creator
         /// database row. Activating rebuilds them through frmMainLayout.CreateTaskWithDependencies,
         /// with the form shown non-modally.
         /// </summary>
-        private async void ChangeTaskState(Tasks selectedTask)
+        private async System.Threading.Tasks.Task ChangeTaskState(Tasks selectedTask)
         {
             if (selectedTask.IsActive == true)
             {
@@ -646,7 +648,16 @@ namespace Db_Backup_Job_Creator
                     {
                         string connectionString = "Data source=" + selectedTask.InstanceName + ";User ID=" + selectedTask.Username + ";Password=" + selectedTask.Password;
                         cnn = new SqlConnection(connectionString);
-                        cnn.Open();
+                        try
+                        {
+                            cnn.Open();
+                        }
+                        catch (Exception ex)
+                        {
+                            // An unreachable server is logged like a Task Scheduler failure, and
+                            // the state change is still saved.
+                            Logger.AddLog(ex.Message);
+                        }
                         if (!string.IsNullOrEmpty(selectedTask.WeekDays))
                         {
                             // frmMainLayout is created only to read its weekday checkbox labels.
@@ -681,6 +692,7 @@ namespace Db_Backup_Job_Creator
 
                             Logger.AddLog(ex.Message);
                         }
+                        cnn.Close();
                     }
                 }
 
@@ -856,6 +868,7 @@ namespace Db_Backup_Job_Creator
                                 query("use msdb;");
                                 DeleteJob(backUp.BackName);
                             }
+                            cnn.Close();
                             db.BackUp.Remove(backUp);
                         }
                         db.SaveChanges();
@@ -1149,8 +1162,8 @@ namespace Db_Backup_Job_Creator
                         successSend = (from DataRow row in dataTable.Rows
                                        select new SuccessBackUp
                                        {
-                                           backup_finish_date = row["backup_start_date"].ToString(),
-                                           backup_start_date = row["backup_finish_date"].ToString(),
+                                           backup_finish_date = row["backup_finish_date"].ToString(),
+                                           backup_start_date = row["backup_start_date"].ToString(),
                                            DatabaseName = row["DatabaseName"].ToString(),
                                            Status = (row["Status"].ToString() == "Seems like success") ? "موفق" : "ناموفق",
                                            StartTime = row["StartTime"].ToString()
@@ -1279,6 +1292,7 @@ namespace Db_Backup_Job_Creator
 
 
             dgvTaskList.DataSource = final;
+            dgvTaskList.MouseClick -= DgvTaskList_MouseClick;
             dgvTaskList.MouseClick += new MouseEventHandler(DgvTaskList_MouseClick);
             dgvTaskList.ClearSelection();
             foreach (DataGridViewRow gridRow in dgvTaskList.Rows)

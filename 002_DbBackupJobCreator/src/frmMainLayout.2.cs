@@ -238,8 +238,8 @@ namespace Db_Backup_Job_Creator
             }
 
             // Accepts 9 followed by nine digits, optionally after +98 or 0, e.g. 09121234567 or
-            // +989121234567. The pattern is unanchored, so it also matches inside longer text.
-            if (!Regex.IsMatch(txtMobile.Text, @"(\+98|0)?9\d{9}"))
+            // +989121234567, and nothing else.
+            if (!Regex.IsMatch(txtMobile.Text, @"^(\+98|0)?9\d{9}$"))
             {
                 FarsiMessageBox.MessageBox.Show("هشدار", "لطفا شماره همراه را به درستی وارد نمایید", FarsiMessageBox.MessageBox.Buttons.OK);
                 return;
@@ -452,8 +452,8 @@ namespace Db_Backup_Job_Creator
             // region مدیریت تسک
             using (var ts = new TaskService())
             {
-                // Any Windows scheduled task under the current name is removed. This method does
-                // not create a replacement.
+                // Any Windows scheduled task under the current name is removed. An active task
+                // gets it again, under its new name, once the task is saved.
                 if (ts.RootFolder.AllTasks.Any(t => t.Name == createBackUpDTO.Task.TaskName))
                 {
                     ts.RootFolder.DeleteTask(createBackUpDTO.Task.TaskName);
@@ -506,6 +506,8 @@ namespace Db_Backup_Job_Creator
                     db.SaveChanges();
                     LoadFrmTasksGridView();
                     FarsiMessageBox.MessageBox.Show("موفق", "با موفقیت ذخیره شد", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Information);
+                    // The final button registers the scheduled task again for an active task.
+                    if (tasks.IsActive == true) btnFinal_Click(sender, e);
                 }
                 catch (Exception exception)
                 {

@@ -56,7 +56,8 @@ namespace Db_Backup_Job_Creator
         {
 
             // Char.IsDigit also accepts Unicode decimal digits from other scripts, not only 0-9.
-            if (!Char.IsDigit(e.KeyChar))
+            // Control keys such as Backspace pass.
+            if (!Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -131,6 +132,7 @@ namespace Db_Backup_Job_Creator
             e.DrawBorder();
             // The text is drawn 2 pixels below the top edge in white Tahoma 10.
             e.Graphics.DrawString(e.ToolTipText, f, Brushes.White, new PointF(0, 2));
+            f.Dispose();
         }
         private void btnExitEdit_Click(object sender, EventArgs e)
         {
@@ -160,7 +162,8 @@ namespace Db_Backup_Job_Creator
             // AsEnumerable moves the projection into memory because ConvertTime.ToShamsi cannot
             // run inside the database query. A job without its own time shows the task's time, and
             // a job without BackUpType shows its JobType.
-            var result = db.BackUp.Where(s => s.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(b => new
+            var taskId = createBackUpDTO.Task?.Id;
+            var result = db.BackUp.Where(s => s.TaskId == taskId).AsEnumerable().Select(b => new
             {
                 Id = b.Id,
                 BackUpTime = string.IsNullOrEmpty(b.BackUpTime) ? ConvertTime.ToShamsi(b.Tasks.TaskTime) : ConvertTime.ToShamsi(b.BackUpTime),
@@ -387,8 +390,8 @@ namespace Db_Backup_Job_Creator
             // the call that stores IsActive.
             MelvalorDbEntities finalDb = new MelvalorDbEntities();
             var task = finalDb.Tasks.FirstOrDefault(t => t.Id == createBackUpDTO.Task.Id);
-            var mobiles = finalDb.TaskMobile.Where(t => t.TaskId == task.Id).ToList();
-            var emails = finalDb.TaskEmail.Where(t => t.TaskId == task.Id).ToList();
+            var mobiles = finalDb.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).ToList();
+            var emails = finalDb.TaskEmail.Where(t => t.TaskId == createBackUpDTO.Task.Id).ToList();
             if (mobiles.Count > 0)
             {
                 foreach (TaskMobile item in mobiles)
@@ -419,6 +422,7 @@ namespace Db_Backup_Job_Creator
                     {
 
                         Logger.AddLog(exception.Message + "\r\n" + exception.InnerException?.Message);
+                        loadingPic.Visible = false;
                         FarsiMessageBox.MessageBox.Show("خطا", "خطا در ایجاد وظیفه", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Error);
                         return;
                     }

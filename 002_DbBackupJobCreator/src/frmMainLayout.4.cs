@@ -90,10 +90,10 @@ namespace Db_Backup_Job_Creator
 
                         td.Triggers.Add(daily);
 
-                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword);
+                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
                         job.SourcePassword = Convert.ToBase64String(arg2Byte);
 
-                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword);
+                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
                         task.DestinationPassword = Convert.ToBase64String(arg5Byte);
 
                         td.Actions.Add(new ExecAction(path, string.Format("{0}", task.Id), null));
@@ -136,11 +136,12 @@ namespace Db_Backup_Job_Creator
                 {
                     loadingPic.Visible = false;
                     MessageBox.Show("هشدار", "لطفا نام وظیفه را وارد نمایید", MessageBoxButtons.ok, MessageBoxIcon.Error);
+                    return;
                 }
             }
             else
             {
-                var checkedWeek = task.WeekDays.Split(' ');
+                var checkedWeek = task.WeekDays.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (checkedWeek.Length != 0 &&
                     !String.IsNullOrEmpty(task.TaskName))
                 {
@@ -185,10 +186,10 @@ namespace Db_Backup_Job_Creator
 
                         td.Triggers.Add(wTrigger);
 
-                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword);
+                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
                         job.SourcePassword = Convert.ToBase64String(arg2Byte);
 
-                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword);
+                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
                         task.DestinationPassword = Convert.ToBase64String(arg5Byte);
 
                         td.Actions.Add(new ExecAction(path, string.Format("{0}", task.Id), null));
@@ -231,6 +232,7 @@ namespace Db_Backup_Job_Creator
                     loadingPic.Visible = false;
                     MessageBox.Show("هشدار", "لطفا روزهای هفته را انتخاب نمائید", MessageBoxButtons.ok,
                         MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -282,8 +284,10 @@ namespace Db_Backup_Job_Creator
 
         private void btnMegaUploadSetting_Click(object sender, EventArgs e)
         {
-            var frmSelectMegaUploadTask = new FrmSelectMegaUploadTask(createBackUpDTO.Task.Id);
-            frmSelectMegaUploadTask.ShowDialog();
+            using (var frmSelectMegaUploadTask = new FrmSelectMegaUploadTask(createBackUpDTO.Task.Id))
+            {
+                frmSelectMegaUploadTask.ShowDialog();
+            }
 
             using (var tmpDb = new MelvalorDbEntities())
             {
@@ -295,8 +299,10 @@ namespace Db_Backup_Job_Creator
 
         private void btnBlackList_Click(object sender, EventArgs e)
         {
-            var frm = new FrmTaskBlackListFiles(createBackUpDTO.Task.Id);
-            frm.ShowDialog();
+            using (var frm = new FrmTaskBlackListFiles(createBackUpDTO.Task.Id))
+            {
+                frm.ShowDialog();
+            }
         }
 
 

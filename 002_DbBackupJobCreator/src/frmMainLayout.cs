@@ -182,8 +182,8 @@ namespace Db_Backup_Job_Creator
 
         /// <summary>
         /// OS_FORMAT must be set before construction because the time pickers read it here.
-        /// createBackUpDTO must be non-null, and Load reads createBackUpDTO.Task.Id outside its
-        /// null check, so an existing task is expected.
+        /// createBackUpDTO must be non-null. With a null Task, Load leaves the fields and lists
+        /// empty.
         /// </summary>
         public frmMainLayout(TaskScheduler taskScheduler, CreateBackUpDTO createBackUpDTO, bool hide)
         {
@@ -277,7 +277,8 @@ namespace Db_Backup_Job_Creator
             // AsEnumerable splits the query so that the TaskId filter runs in the database and
             // ConvertTime.ToShamsi runs in memory, where Entity Framework does not have to
             // translate it to SQL.
-            dgvSmsList.DataSource = db.TaskMobile.Where(t=>t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(t => new SmsItems()
+            var taskId = createBackUpDTO.Task?.Id;
+            dgvSmsList.DataSource = db.TaskMobile.Where(t=>t.TaskId == taskId).AsEnumerable().Select(t => new SmsItems()
             {
                 Id = t.Id,
                 MobileNumber = t.MobileNumber,
@@ -286,7 +287,7 @@ namespace Db_Backup_Job_Creator
 
             // Bound to the first page of results from the context, so later changes appear only
             // after rebinding.
-            dgvEmailList.DataSource = db.TaskEmail.Where(t => t.TaskId == createBackUpDTO.Task.Id).Select(t => new
+            dgvEmailList.DataSource = db.TaskEmail.Where(t => t.TaskId == taskId).Select(t => new
             {
                 t.Id,
                 t.EmailAddress,
@@ -433,11 +434,11 @@ namespace Db_Backup_Job_Creator
                                         FarsiMessageBox.MessageBox.Icons.Information);
 
 
-                                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).Select(t => new
+                                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(t => new SmsItems()
                                     {
-                                        t.Id,
-                                        t.MobileNumber,
-                                        t.Time,
+                                        Id = t.Id,
+                                        MobileNumber = t.MobileNumber,
+                                        Time = ConvertTime.ToShamsi(t.Time),
                                     }).ToList();
                                 }
                             }
@@ -498,7 +499,8 @@ namespace Db_Backup_Job_Creator
 
         private void FillOriginControlForEdit()
         {
-            var task = db.Tasks.FirstOrDefault(t => t.Id == createBackUpDTO.Task.Id);
+            var taskId = createBackUpDTO.Task?.Id;
+            var task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
 
             if (task != null)
             {

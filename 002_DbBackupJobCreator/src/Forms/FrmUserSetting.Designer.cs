@@ -168,7 +168,7 @@ namespace Db_Backup_Job_Creator.Forms
             // 
             this.txtEmailPassword.Location = new System.Drawing.Point(24, 195);
             this.txtEmailPassword.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);
-            this.txtEmailPassword.Multiline = true;
+            this.txtEmailPassword.Multiline = false;
             this.txtEmailPassword.Name = "txtEmailPassword";
             this.txtEmailPassword.PasswordChar = '*';
             this.txtEmailPassword.Size = new System.Drawing.Size(396, 22);

@@ -154,6 +154,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvArvan.DataSource = cloudStoUserSettings;
+            dgvArvan.MouseClick -= dgvArvan_MouseClick;
             dgvArvan.MouseClick += dgvArvan_MouseClick;
         }
 
@@ -270,6 +271,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvDropbox.DataSource = cloudStoUserSettings;
+            dgvDropbox.MouseClick -= dgvDropbox_MouseClick;
             dgvDropbox.MouseClick += dgvDropbox_MouseClick;
         }
 
@@ -352,6 +354,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvGoogleDrive.DataSource = cloudStoUserSettings;
+            dgvGoogleDrive.MouseClick -= dgvGoogleDrive_MouseClick;
             dgvGoogleDrive.MouseClick += dgvGoogleDrive_MouseClick;
         }
 
@@ -435,6 +438,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvOneDrive.DataSource = cloudStoUserSettings;
+            dgvOneDrive.MouseClick -= dgvOneDrive_MouseClick;
             dgvOneDrive.MouseClick += dgvOneDrive_MouseClick;
         }
 
@@ -517,6 +521,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvFtp.DataSource = cloudStoUserSettings;
+            dgvFtp.MouseClick -= dgvFtp_MouseClick;
             dgvFtp.MouseClick += dgvFtp_MouseClick;
         }
 
@@ -645,8 +650,7 @@ namespace Db_Backup_Job_Creator.Forms
             txtSmtpServer.Text = defaultSetting.SmtpServer;
             TxtEmailMaxLength.Text = defaultSetting.MaxEmailLength.ToString();
 
-            // With no settings row, only the text boxes change. SaveChanges then has nothing to
-            // write, yet the success message still appears.
+            // With no settings row, only the text boxes change and the save error is shown.
             var settings = db.Setting.FirstOrDefault();
             if (settings != null)
             {
@@ -658,6 +662,11 @@ namespace Db_Backup_Job_Creator.Forms
                 // This parses text that was just produced from an int, so it round-trips. For
                 // example, 25 becomes "25" and then 25 again.
                 settings.MaxEmailLength = int.Parse(TxtEmailMaxLength.Text);
+            }
+            else
+            {
+                MessageBox.Show("خطا", "خطا در ذخیره سازی اطلاعات", Buttons.OK);
+                return;
             }
             db.SaveChanges();
 
@@ -689,6 +698,7 @@ namespace Db_Backup_Job_Creator.Forms
                 }).ToList();
 
             dgvMegaUpload.DataSource = cloudStoUserSettings;
+            dgvMegaUpload.MouseClick -= dgvMegaUpload_MouseClick;
             dgvMegaUpload.MouseClick += dgvMegaUpload_MouseClick;
         }
 

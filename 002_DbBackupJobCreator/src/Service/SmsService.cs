@@ -1,3 +1,4 @@
+using AutoBackup.Helpers;
 using Db_Backup_Job_Creator.SMS;
 using RestSharp;
 using System;
@@ -27,8 +28,9 @@ namespace Db_Backup_Job_Creator.Service
             {
                 throw new Exception("Database Disconnected");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.AddLog(ex.Message + " " + ex.InnerException?.Message);
             }
             finally
             {
@@ -48,6 +50,10 @@ namespace Db_Backup_Job_Creator.Service
                     SmsPassword = row["SmsPassword"].ToString()
                 }).ToList();
                 SmsFromModel frommodel = model.FirstOrDefault();
+                if (frommodel == null)
+                {
+                    return false;
+                }
                 var db = new RestClient("https://portal.amootsms.com/webservice2.asmx");
                 var rr = new RestRequest("SendWithPattern_REST", Method.POST);
                 rr.AddQueryParameter("UserName", frommodel.SmsUsername);

@@ -16,7 +16,7 @@ namespace Db_Backup_Job_Creator.Service
             get
             {
                 UpdateService();
-                return _service.Status == ServiceControllerStatus.Running;
+                return _service?.Status == ServiceControllerStatus.Running;
             }
         }
 
@@ -33,7 +33,7 @@ namespace Db_Backup_Job_Creator.Service
         public static void StartAgent()
         {
             UpdateService();
-            if (_service.Status != ServiceControllerStatus.Running)
+            if (_service != null && _service.Status != ServiceControllerStatus.Running)
                 _service.Start();
         }
 

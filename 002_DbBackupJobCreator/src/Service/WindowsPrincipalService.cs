@@ -6,10 +6,12 @@ namespace Db_Backup_Job_Creator.Service
     {
         public static bool IsAppRunInAdminMode()
         {
-            var windows = WindowsIdentity.GetCurrent();
-            WindowsPrincipal principal = new WindowsPrincipal(windows);
+            using (var windows = WindowsIdentity.GetCurrent())
+            {
+                WindowsPrincipal principal = new WindowsPrincipal(windows);
 
-            return principal.IsInRole(WindowsBuiltInRole.Administrator);
+                return principal.IsInRole(WindowsBuiltInRole.Administrator);
+            }
         }
 
     }
