@@ -119,11 +119,11 @@ namespace AutoBackup
             UploadBackups(db, model);
             _log.IsDone = _log.TaskActivityErrors.Count == 0;
 
-            string text = "وظیفه " + task.TaskName.Replace(Parameters.TaskNamePrefix, "") + " در تاریخ " + DateTime.Now.Convert() +
+            string summary = "وظیفه " + task.TaskName.Replace(Parameters.TaskNamePrefix, "") + " در تاریخ " + DateTime.Now.Convert() +
                           (_log.IsDone ? " با موفقیت انجام شد" : " با خطا مواجه شد") +
                           "، حجم پشتیبان: " + FileSizeFormatter.FormatSize((ulong)_log.FileSize);
-            SendEmails(task, setting, text, attachments);
-            SendSms(task, text);
+            SendEmails(task, setting, summary, attachments);
+            SendSms(task, summary);
 
             db.SaveChanges();
             if (setting.SyncWithApi == true)
@@ -158,7 +158,7 @@ namespace AutoBackup
                     lstMessages.Items.Add("همگام سازی با سرور انجام نشد");
                 }
             }
-            lstMessages.Items.Add(text);
+            lstMessages.Items.Add(summary);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace AutoBackup
             }
         }
 
-        private void SendEmails(Tasks task, Setting setting, string text, List<FileInfo> attachments)
+        private void SendEmails(Tasks task, Setting setting, string summary, List<FileInfo> attachments)
         {
             if (!task.TaskEmail.Any())
             {
@@ -338,7 +338,7 @@ namespace AutoBackup
                     client.Credentials = new NetworkCredential(setting.EmailUsername, setting.EmailPassword);
                     foreach (TaskEmail email in task.TaskEmail)
                     {
-                        using (var message = new MailMessage(setting.SenderEmailAddress, email.EmailAddress, "گزارش پشتیبان گیری", text))
+                        using (var message = new MailMessage(setting.SenderEmailAddress, email.EmailAddress, "گزارش پشتیبان گیری", summary))
                         {
                             if (attach)
                             {
@@ -358,7 +358,7 @@ namespace AutoBackup
             }
         }
 
-        private void SendSms(Tasks task, string text)
+        private void SendSms(Tasks task, string summary)
         {
             if (!task.TaskMobile.Any())
             {
@@ -374,7 +374,7 @@ namespace AutoBackup
                         Code = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "\\license.license"),
                         ProductId = 1,
                         HardwareId = LicenseManagerService.GetHardwareId(),
-                        Text = text,
+                        Text = summary,
                         MobileNumber = mobile.MobileNumber,
                         Error = !_log.IsDone
                     }).EnsureSuccessStatusCode();

@@ -15,7 +15,7 @@ namespace AutoBackup
     {
         public string NewPath { get; set; }
 
-        public Alphaleonis.Win32.Filesystem.FileInfo oldestFile1 { get; set; }
+        public Alphaleonis.Win32.Filesystem.FileInfo oldestFile { get; set; }
 
         public int tryRemoveCount { get; set; }
 
@@ -27,7 +27,7 @@ namespace AutoBackup
 
         public List<string> successSmsMessage { get; set; }
         
-        public List<string> FaildSmsMessage { get; set; }
+        public List<string> FailedSmsMessage { get; set; }
 
         public List<string> failedMoveFiles { get; set; }
 
@@ -48,8 +48,8 @@ namespace AutoBackup
         /// </summary>
         public static string Convert(this DateTime date)
         {
-            var persianDate = new System.Globalization.PersianCalendar();
-            return persianDate.GetYear(date) +"/"+ persianDate.GetMonth(date) +"/"+ persianDate.GetDayOfMonth(date) + " " + persianDate.GetHour(date) + ":" + persianDate.GetMinute(date) + ":" + persianDate.GetSecond(date);
+            var calendar = new System.Globalization.PersianCalendar();
+            return calendar.GetYear(date) +"/"+ calendar.GetMonth(date) +"/"+ calendar.GetDayOfMonth(date) + " " + calendar.GetHour(date) + ":" + calendar.GetMinute(date) + ":" + calendar.GetSecond(date);
         }
     }
     static class Program

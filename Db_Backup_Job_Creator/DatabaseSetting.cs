@@ -58,11 +58,10 @@ namespace Db_Backup_Job_Creator
         {
             string userId = tb_id.Text;
             string password = tb_password.Text;
-            string connectionString = null;
             string dataSource = tb_server.Text;
             // No InitialCatalog, so the login's default database is used; UserID and Password give
             // SQL Server authentication.
-            connectionString = new SqlConnectionStringBuilder
+            string connectionString = new SqlConnectionStringBuilder
             {
                 DataSource = dataSource,
                 UserID = userId,
@@ -100,7 +99,7 @@ namespace Db_Backup_Job_Creator
             {
                 if (sqlConnection != null)
                 {
-                    ((IDisposable)sqlConnection).Dispose();
+                    sqlConnection.Dispose();
                 }
             }
         }

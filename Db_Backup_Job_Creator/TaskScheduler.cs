@@ -1,6 +1,7 @@
 using BCrypt.Net;
 using Db_Backup_Job_Creator.Dtos;
 using Db_Backup_Job_Creator.Forms;
+using Db_Backup_Job_Creator.parameter;
 using AutoBackup.Model;
 using Db_Backup_Job_Creator.Properties;
 using Db_Backup_Job_Creator.Service;
@@ -40,7 +41,7 @@ namespace Db_Backup_Job_Creator
         /// <summary>
         /// -1 means no row was under the last right-click. The menu opens only for rows 0 and up.
         /// </summary>
-        int position_xy_mouse_row = -1;
+        int clickedRowIndex = -1;
         int rowIndex = 0;
 
         private IContainer components = null;
@@ -113,13 +114,13 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         public void LoadDataGridView()
         {
-            using (var rr = new MelvalorDbEntities())
+            using (var context = new MelvalorDbEntities())
             {
                 // Get all records in your table
-                var query = rr.Tasks?.AsEnumerable().Select(t => new TaskItems
+                var query = context.Tasks?.AsEnumerable().Select(t => new TaskItems
                 {
                     Id = t.Id,
-                    TaskName = t.TaskName.Substring(startIndex: "melvalor_".Length, length: t.TaskName.Length - "melvalor_".Length),
+                    TaskName = t.TaskName.Substring(startIndex: DefaultParameters.TaskNamePrefix.Length, length: t.TaskName.Length - DefaultParameters.TaskNamePrefix.Length),
                     TaskType = t.TaskType,
                     TaskTime = Convert.ToDateTime(t.TaskTime).ToString("HH:mm"),
                     CreateDate = ConvertTime.ToShamsiDate(t.TaskTime),
@@ -132,20 +133,14 @@ namespace Db_Backup_Job_Creator
 
                 // Materialised inside the using block so the lazy loads finish before the context
                 // is disposed.
-                var result = query?.ToList();
-
-
-                dgvTaskList.DataSource = result;
+                dgvTaskList.DataSource = query?.ToList();
                 dgvTaskList.MouseClick -= DgvTaskList_MouseClick;
                 dgvTaskList.MouseClick += new MouseEventHandler(DgvTaskList_MouseClick);
                 dgvTaskList.ClearSelection();
                 foreach (DataGridViewRow gridRow in dgvTaskList.Rows)
                 {
-                    // Access the value of the "Status" cell in the current row
-                    object cellValue = gridRow.Cells[8].Value;
-
-                    // Check the value and set the color accordingly
-                    if (!Convert.ToBoolean(cellValue))
+                    // Check the value of the "Status" cell in the current row and set the color accordingly
+                    if (!Convert.ToBoolean(gridRow.Cells[8].Value))
                     {
                         gridRow.DefaultCellStyle.BackColor = Color.LightCoral;
                     }
@@ -182,11 +177,11 @@ namespace Db_Backup_Job_Creator
             {
                 ContextMenuStrip stripMenu = new ContextMenuStrip();
                 // HitTest gives -1 over the header or an empty area, so no menu opens there.
-                position_xy_mouse_row = dgvTaskList.HitTest(e.X, e.Y).RowIndex;
+                clickedRowIndex = dgvTaskList.HitTest(e.X, e.Y).RowIndex;
 
-                if (position_xy_mouse_row >= 0)
+                if (clickedRowIndex >= 0)
                 {
-                    int taskId = Convert.ToInt32(dgvTaskList.Rows[position_xy_mouse_row].Cells[0].Value);
+                    int taskId = Convert.ToInt32(dgvTaskList.Rows[clickedRowIndex].Cells[0].Value);
                     var task = db.Tasks.AsNoTracking().FirstOrDefault(s => s.Id == taskId);
 
                     stripMenu.Items.Add("ویرایش").Name = ("edit");
@@ -216,32 +211,31 @@ namespace Db_Backup_Job_Creator
             }
         }
         /// <summary>
-        /// The row is taken from position_xy_mouse_row, stored at right-click time, not from the
+        /// The row is taken from clickedRowIndex, stored at right-click time, not from the
         /// current selection. db is replaced on each click so the reads here are not stale from
         /// earlier edits.
         /// </summary>
         private async void stripMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
 
-            var selectedRow = Convert.ToInt32(dgvTaskList.Rows[position_xy_mouse_row].Cells[0].Value);
+            var taskId = Convert.ToInt32(dgvTaskList.Rows[clickedRowIndex].Cells[0].Value);
             db = new MelvalorDbEntities();
-            string str = e.ClickedItem.Name.ToString();
-            switch (str)
+            switch (e.ClickedItem.Name)
             {
 
 
                 case "log":
-                    ShowDbBackup(selectedRow);
+                    ShowDbBackup(taskId);
                     break;
                 case "filelog":
-                    new Db_Backup_Job_Creator.Forms.TaskExecutingLogs(selectedRow).ShowDialog();
+                    new Db_Backup_Job_Creator.Forms.TaskExecutingLogs(taskId).ShowDialog();
                     break;
                 // Launches AutoBackUp.exe from the program's folder, with the task id and "true"
                 // as its only arguments.
                 case "forceExec":
                     if (MessageBox.Show("", "آیا از اجرای سریع این وظیفه  مطمئن هستید؟", FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Question) == DialogResult.Yes)
                     {
-                        Tasks task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                        Tasks task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
                         if (task != null)
                         {
                             var backUp = task.BackUp.FirstOrDefault();
@@ -253,8 +247,8 @@ namespace Db_Backup_Job_Creator
                             }
                             var mobiles = task.TaskMobile;
                             var emails = task.TaskEmail;
-                            var source = "";
-                            var destination = "";
+                            var mobilesText = "";
+                            var emailsText = "";
 
                             #region
 
@@ -262,7 +256,7 @@ namespace Db_Backup_Job_Creator
                             {
                                 foreach (var mobile in mobiles)
                                 {
-                                    source += $"{mobile.MobileNumber}-{mobile.Time}" + ",";
+                                    mobilesText += $"{mobile.MobileNumber}-{mobile.Time}" + ",";
                                 }
                             }
 
@@ -270,7 +264,7 @@ namespace Db_Backup_Job_Creator
                             {
                                 foreach (var email in emails)
                                 {
-                                    destination += email.EmailAddress + ",";
+                                    emailsText += email.EmailAddress + ",";
                                 }
 
                             }
@@ -282,20 +276,20 @@ namespace Db_Backup_Job_Creator
                             var destinationPass = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
                             task.DestinationPassword = Convert.ToBase64String(destinationPass);
 
-                            var FileName = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
+                            var exePath = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
 
-                            var proc1 = new System.Diagnostics.Process
+                            var process = new System.Diagnostics.Process
                             {
-                                StartInfo = new System.Diagnostics.ProcessStartInfo(FileName)
+                                StartInfo = new System.Diagnostics.ProcessStartInfo(exePath)
                                 {
-                                    WorkingDirectory = Path.GetDirectoryName(FileName),
-                                    Arguments = $"{task.Id.ToString()} true"
+                                    WorkingDirectory = Path.GetDirectoryName(exePath),
+                                    Arguments = $"{task.Id} true"
                                 }
                             };
 
 
 
-                            proc1.Start();
+                            process.Start();
                         }
                     }
                     break;
@@ -315,13 +309,13 @@ namespace Db_Backup_Job_Creator
                             return;
                         }
 
-                        var taskToSync = db.Tasks.Find(selectedRow);
+                        var taskToSync = db.Tasks.Find(taskId);
                         if (!taskToSync.TaskMobile.Any())
                         {
                             FarsiMessageBox.MessageBox.Show("هشدار", "جهت همگام سازی با سرورانتخاب موبایل برای وظیفه الزامی می باشد ", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Warning);
                             return;
                         }
-                        await SyncWithApi((Tasks)taskToSync);
+                        await SyncWithApi(taskToSync);
 
                         // The flag is set only after PushTasks completes. Any exception leaves it
                         // unchanged.
@@ -330,13 +324,13 @@ namespace Db_Backup_Job_Creator
                         MessageBox.Show("اطلاعات", "همگام سازی با موفقیت انجام شد", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Warning);
                         LoadDataGridView();
                     }
-                    catch (System.UnauthorizedAccessException s)
+                    catch (System.UnauthorizedAccessException)
                     {
                         // Handle unauthorized access
                         MessageBox.Show("خطا", "لایسنس شما نا معتبر شده است", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Error);
                         return;
                     }
-                    catch (System.Web.HttpException httpEx)
+                    catch (System.Web.HttpException)
                     {
                         // Handle HTTP exceptions
                         MessageBox.Show("هشدار", "ارتباط با سرور برقرار نشد", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Warning);
@@ -352,7 +346,7 @@ namespace Db_Backup_Job_Creator
                 // with 3 active tasks is refused.
                 case "changeState":
 
-                    var selectedTask = db.Tasks.Find(selectedRow);
+                    var selectedTask = db.Tasks.Find(taskId);
 
                     if (selectedTask?.IsActive == false)
                     {
@@ -394,25 +388,25 @@ namespace Db_Backup_Job_Creator
                 case "edit":
                     // The editor gets its own context, separate from db.
                     var dbContext = new MelvalorDbEntities();
-                    var row = dbContext.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                    var taskToEdit = dbContext.Tasks.FirstOrDefault(t => t.Id == taskId);
                     // The culture change is not reverted. Later parsing and formatting on this
                     // thread, such as Convert.ToDateTime in LoadDataGridView, uses en-US.
                     Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 
-                    var create = new CreateBackUpDTO()
+                    var createDto = new CreateBackUpDTO()
                     {
-                        Task = row
+                        Task = taskToEdit
                     };
-                    var frmMain = new frmMainLayout(this, create);
+                    var frmMain = new frmMainLayout(this, createDto);
                     if (frmMain.ShowDialog() == DialogResult.OK)
                     {
                         LoadDataGridView();
                     }
                     break;
                 case "copy":
-                    var task2 = db.Tasks.Find(selectedRow);
-                    CloneTask(task2.Id);
+                    var taskToCopy = db.Tasks.Find(taskId);
+                    CloneTask(taskToCopy.Id);
                     break;
                 // The steps run in a fixed order. The Windows task is removed first, then the SQL
                 // Agent jobs, then the child rows and the task row in one SaveChanges, and the
@@ -421,7 +415,7 @@ namespace Db_Backup_Job_Creator
 
                     if (MessageBox.Show("هشدار", "آیا می خواهید این مورد را حذف کنید ؟", FarsiMessageBox.MessageBox.Buttons.YesNo, MessageBox.Icons.Info) == DialogResult.Yes)
                     {
-                        var task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                        var task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
                         if (task != null)
                         {
                             try
@@ -436,7 +430,7 @@ namespace Db_Backup_Job_Creator
                                     }
                                 }
                             }
-                            catch (Exception rr)
+                            catch (Exception)
                             {
                                 // A Task Scheduler failure here only shows a message. The database
                                 // delete below still runs.
@@ -466,11 +460,11 @@ namespace Db_Backup_Job_Creator
                                             var chboxes = mainFrm.gbpWeekDay.AllControls<CheckBox>();
                                             foreach (var chbox in chboxes)
                                             {
-                                                var backUpName = backUp.BackName + chbox.Text;
+                                                var jobName = backUp.BackName + chbox.Text;
                                                 try
                                                 {
                                                     query("use msdb;");
-                                                    DeleteJob(backUpName);
+                                                    DeleteJob(jobName);
                                                 }
                                                 catch
                                                 {
@@ -531,10 +525,10 @@ namespace Db_Backup_Job_Creator
                                 MessageBox.Show("موفق", "آیتم مورد نظر با موفقیت حدف شد", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Info);
 
                             }
-                            catch (Exception g)
+                            catch (Exception ex)
                             {
                                 MessageBox.Show("خطا", "خطایی در بخش پایگاه داده رخ داده است", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Info);
-                                Logger.AddLog(g.Message + " " + g.InnerException?.Message);
+                                Logger.AddLog(ex.Message + " " + ex.InnerException?.Message);
                             }
                             #endregion
 
@@ -568,7 +562,7 @@ namespace Db_Backup_Job_Creator
 
         public static bool HasCredentials(CredentialInput credentialInput)
         {
-            return credentialInput.uNC.NetUseWithCredentials(
+            return credentialInput.UncAccess.NetUseWithCredentials(
                 credentialInput.Address,
                 credentialInput.Username,
                 "",
@@ -636,10 +630,10 @@ namespace Db_Backup_Job_Creator
                         }
                     }
                 }
-                catch (Exception ee)
+                catch (Exception ex)
                 {
                     // A Task Scheduler failure is logged, and the SQL Agent cleanup still runs.
-                    Logger.AddLog(ee.Message);
+                    Logger.AddLog(ex.Message);
                 }
                 var backUp = selectedTask.BackUp.FirstOrDefault();
                 if (backUp != null)
@@ -667,11 +661,11 @@ namespace Db_Backup_Job_Creator
                             var chboxes = mainFrm.gbpWeekDay.AllControls<CheckBox>();
                             foreach (var chbox in chboxes)
                             {
-                                var backUpName = backUp.BackName + chbox.Text;
+                                var jobName = backUp.BackName + chbox.Text;
                                 try
                                 {
                                     query("use msdb;");
-                                    DeleteJob(backUpName);
+                                    DeleteJob(jobName);
                                 }
                                 catch
                                 {
@@ -704,15 +698,12 @@ namespace Db_Backup_Job_Creator
 
                 if (backUp != null)
                 {
-                    CreateBackUpDTO create;
-                    frmMainLayout frmMain;
-
-                    create = new CreateBackUpDTO()
+                    var createDto = new CreateBackUpDTO()
                     {
                         Task = selectedTask,
                         Username = selectedTask.Username
                     };
-                    frmMain = new frmMainLayout(this, create, true);
+                    var frmMain = new frmMainLayout(this, createDto, true);
                     frmMain.Show();
                     var setting = db.Setting.FirstOrDefault();
                     await frmMain.CreateTaskWithDependencies(selectedTask, backUp, setting, true);
@@ -761,12 +752,7 @@ namespace Db_Backup_Job_Creator
                 }
                 else
                 {
-                    var cBackup = new CreateBackUpDTO()
-                    {
-                        Task = task,
-                        Username = UserName
-                    };
-                    var dbFRM = new DatabaseSetting(cBackup.Task.Id);
+                    var dbFRM = new DatabaseSetting(task.Id);
                     dbFRM.ShowDialog();
                 }
             }
@@ -785,11 +771,11 @@ namespace Db_Backup_Job_Creator
         /// Errors are swallowed, so the caller cannot tell whether the statement ran, including
         /// whether the switch to msdb happened.
         /// </summary>
-        public void query(string que)
+        public void query(string sql)
         {
             try
             {
-                cmd = new SqlCommand(que, cnn);
+                cmd = new SqlCommand(sql, cnn);
                 cmd.ExecuteNonQuery();
             }
             catch
@@ -828,8 +814,8 @@ namespace Db_Backup_Job_Creator
         {
             if (dgvTaskList.SelectedRows.Count > 0)
             {
-                int selectedRow = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
-                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                int taskId = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
+                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
                 if (task != null)
                 {
 
@@ -877,7 +863,7 @@ namespace Db_Backup_Job_Creator
 
                         MessageBox.Show("موفق", "'گزینه' مورد نظر با موفقیت حذف شد", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Info);
                     }
-                    catch (Exception er)
+                    catch (Exception)
                     {
                         MessageBox.Show("خطا", "خطایی در بخش پایگاه داده رخ داده است", FarsiMessageBox.MessageBox.Buttons.OK, MessageBox.Icons.Info);
                     }
@@ -900,8 +886,8 @@ namespace Db_Backup_Job_Creator
             string emails = "";
             if (dgvTaskList.SelectedRows.Count > 0)
             {
-                int selectedRow = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
-                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                int taskId = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
+                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
                 var mobileList = db.TaskMobile.Where(t => t.TaskId == task.Id).ToList();
                 var emailList = db.TaskEmail.Where(t => t.TaskId == task.Id).ToList();
 
@@ -928,7 +914,7 @@ namespace Db_Backup_Job_Creator
                     {
 
 
-                        var FileName = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
+                        var exePath = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "AutoBackUp.exe");
                         // Only the exact string "روزانه" gets a daily trigger. Any other TaskType
                         // goes to the weekly branch.
                         if (task.TaskType == "روزانه")
@@ -953,7 +939,7 @@ namespace Db_Backup_Job_Creator
                                     // value that contains a space splits into more arguments and
                                     // shifts the rest. Only the mobiles list is quoted, and only
                                     // in this daily case.
-                                    td.Actions.Add(new ExecAction(FileName, backUp.SourceFolder + " " + backUp.SourceUsername + " " + backUp.SourcePassword + " " + task.DestinationFolder + " " + task.DestinationUsername + " " + task.DestinationPassword + " \"" + mobiles + "\" " + emails, null));
+                                    td.Actions.Add(new ExecAction(exePath, backUp.SourceFolder + " " + backUp.SourceUsername + " " + backUp.SourcePassword + " " + task.DestinationFolder + " " + task.DestinationUsername + " " + task.DestinationPassword + " \"" + mobiles + "\" " + emails, null));
                                     ts.RootFolder.RegisterTaskDefinition(task.TaskName, td);
 
 
@@ -985,21 +971,20 @@ namespace Db_Backup_Job_Creator
                                     {
                                         StartBoundary = DateTime.Today + TimeSpan.FromHours(dateTime.Hour) + TimeSpan.FromMinutes(dateTime.Minute) + TimeSpan.FromSeconds(dateTime.Second)
                                     };
-                                    var days = task.WeekDays.Split(' ');
                                     // The first day replaces the Sunday set in the constructor,
                                     // and later days are OR'd in. For example, "Mon Wed" gives
                                     // Monday | Wednesday.
-                                    trigger.DaysOfWeek = (DaysOfTheWeek)GetWeekDay(days[0]);
-                                    if (days.Length > 1)
+                                    trigger.DaysOfWeek = GetWeekDay(weekDays[0]);
+                                    if (weekDays.Length > 1)
                                     {
-                                        for (var a = 1; a < days.Length; a++)
+                                        for (var a = 1; a < weekDays.Length; a++)
                                         {
-                                            trigger.DaysOfWeek |= (DaysOfTheWeek)GetWeekDay(days[a]);
+                                            trigger.DaysOfWeek |= GetWeekDay(weekDays[a]);
                                         }
                                     }
 
                                     td.Triggers.Add(trigger);
-                                    td.Actions.Add(new ExecAction(FileName, backUp.SourceFolder + " " + backUp.SourceUsername + " " + backUp.SourcePassword + " " + task.DestinationFolder + " " + task.DestinationUsername + " " + task.DestinationPassword + " " + mobiles + " " + emails, null));
+                                    td.Actions.Add(new ExecAction(exePath, backUp.SourceFolder + " " + backUp.SourceUsername + " " + backUp.SourcePassword + " " + task.DestinationFolder + " " + task.DestinationUsername + " " + task.DestinationPassword + " " + mobiles + " " + emails, null));
                                     // With the default creation flag, RegisterTaskDefinition
                                     // replaces an existing task of the same name.
                                     ts.RootFolder.RegisterTaskDefinition(task.TaskName, td);
@@ -1064,8 +1049,8 @@ namespace Db_Backup_Job_Creator
             // After ClearSelection, no row counts as selected until the user picks one.
             if (dgvTaskList.CurrentRow?.Selected == true)
             {
-                var selectedRow = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
-                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+                var taskId = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
+                Tasks task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
                 if (task != null)
                 {
                     var frmBurnDvd = new BurnDvd(task);
@@ -1094,16 +1079,15 @@ namespace Db_Backup_Job_Creator
         {
             var cnn = new SqlConnection();
 
-            var serverName = "Data source=" + instanceName + ";Initial Catalog=" + databaseName + ";" +
+            var connectionString = "Data source=" + instanceName + ";Initial Catalog=" + databaseName + ";" +
               "User ID=" + username + ";Password=" + password + ";Connection Timeout=2";
 
-            cnn.ConnectionString = serverName;
+            cnn.ConnectionString = connectionString;
 
             DataTable dataTable = new DataTable();
             try
             {
-                var cmdText = "sp_GetSuccessBackUp";
-                SqlCommand cmd = new SqlCommand(cmdText, cnn);
+                SqlCommand cmd = new SqlCommand("sp_GetSuccessBackUp", cnn);
                 cmd.CommandType = CommandType.StoredProcedure;
                 cnn.Open();
 
@@ -1142,14 +1126,14 @@ namespace Db_Backup_Job_Creator
         /// filtered to the task's DatabaseName. Only the status text "Seems like success" counts as
         /// success.
         /// </summary>
-        private void ShowDbBackup(int selectedRow)
+        private void ShowDbBackup(int taskId)
         {
-            if (!Convertor.ShowMessageIsServerNotConnected())
+            if (!Convertor.IsNetworkAvailableOrWarn())
             {
                 return;
             }
 
-            Tasks task = db.Tasks.FirstOrDefault(t => t.Id == selectedRow);
+            Tasks task = db.Tasks.FirstOrDefault(t => t.Id == taskId);
             if (task != null)
             {
                 var backUp = db.BackUp.FirstOrDefault(b => b.TaskId == task.Id);
@@ -1158,8 +1142,7 @@ namespace Db_Backup_Job_Creator
                     if (backUp.IsDatabase.GetValueOrDefault())
                     {
                         var dataTable = GetSuccessBackUp(task.InstanceName, task.Username, task.Password);
-                        List<SuccessBackUp> successSend = new List<SuccessBackUp>();
-                        successSend = (from DataRow row in dataTable.Rows
+                        List<SuccessBackUp> successBackUps = (from DataRow row in dataTable.Rows
                                        select new SuccessBackUp
                                        {
                                            backup_finish_date = row["backup_finish_date"].ToString(),
@@ -1170,21 +1153,16 @@ namespace Db_Backup_Job_Creator
 
                                        }).ToList();
 
-                        successSend = successSend.Where(s => s.DatabaseName == task.DatabaseName).ToList();
-                        foreach (var item in successSend)
+                        successBackUps = successBackUps.Where(s => s.DatabaseName == task.DatabaseName).ToList();
+                        foreach (var item in successBackUps)
                         {
                             // The dates are converted to the Shamsi calendar per row after
                             // filtering.
-                            var fromDate = ConvertTime.ToShamsi(item.backup_start_date.ToString());
-                            item.backup_start_date = fromDate;
-
-                            var toDate = ConvertTime.ToShamsi(item.backup_finish_date.ToString());
-                            item.backup_finish_date = toDate;
-
-                            var startDate = ConvertTime.ToShamsi(item.StartTime);
-                            item.StartTime = startDate;
+                            item.backup_start_date = ConvertTime.ToShamsi(item.backup_start_date);
+                            item.backup_finish_date = ConvertTime.ToShamsi(item.backup_finish_date);
+                            item.StartTime = ConvertTime.ToShamsi(item.StartTime);
                         }
-                        var frm = new ShowSuccessBackUp(successSend);
+                        var frm = new ShowSuccessBackUp(successBackUps);
                         frm.ShowDialog();
                     }
                     else
@@ -1204,7 +1182,7 @@ namespace Db_Backup_Job_Creator
         private void dgvTaskList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             int taskId;
-            MelvalorDbEntities e1 = new MelvalorDbEntities();
+            MelvalorDbEntities context = new MelvalorDbEntities();
             try
             {
                 taskId = Convert.ToInt32(dgvTaskList.SelectedRows[0].Cells[0].Value);
@@ -1214,18 +1192,18 @@ namespace Db_Backup_Job_Creator
                 return;
             }
 
-            var task = e1.Tasks.FirstOrDefault(t => t.Id == taskId);
+            var task = context.Tasks.FirstOrDefault(t => t.Id == taskId);
 
             // The culture change is not reverted. Later parsing and formatting on this thread uses
             // en-US.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            var res1 = new CreateBackUpDTO()
+            var createDto = new CreateBackUpDTO()
             {
                 Task = task,
             };
-            var frmMain1 = new frmMainLayout(this, res1);
-            if (frmMain1.ShowDialog() == DialogResult.OK)
+            var frmMain = new frmMainLayout(this, createDto);
+            if (frmMain.ShowDialog() == DialogResult.OK)
             {
                 LoadDataGridView();
             }
@@ -1233,16 +1211,14 @@ namespace Db_Backup_Job_Creator
 
         /// <summary>
         /// The "all" entry is added as an anonymous type with the same names, types and order as
-        /// the query's, so it must use 0L to match the long Id. Id 0 sorts first, and button1_Click
-        /// treats 0 as no group filter.
+        /// the query's, so it must use the long AllSearchItems (0) to match the long Id. Id 0 sorts
+        /// first, and button1_Click treats it as no group filter.
         /// </summary>
         private void LoadTaskGroups()
         {
-            var query = db.TaskGroups.Select(s => new { s.Id, s.Title }).ToList();
-            var source = query.ToList();
-            source.Add(new { Id = 0L, Title = "همه" });
-            query = source.OrderBy(s => s.Id).ToList();
-            cmbTaskGroups.DataSource = query.ToList();
+            var groups = db.TaskGroups.Select(s => new { s.Id, s.Title }).ToList();
+            groups.Add(new { Id = DefaultParameters.AllSearchItems, Title = "همه" });
+            cmbTaskGroups.DataSource = groups.OrderBy(s => s.Id).ToList();
             cmbTaskGroups.ValueMember = "Id";
             cmbTaskGroups.DisplayMember = "Title";
         }
@@ -1253,34 +1229,34 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            var Inprogress = db.Tasks.AsQueryable();
+            var tasksQuery = db.Tasks.AsQueryable();
             var selectedGroupId = Convert.ToInt32(cmbTaskGroups.SelectedValue);
 
-            if (selectedGroupId != 0)
+            if (selectedGroupId != DefaultParameters.AllSearchItems)
             {
-                Inprogress = Inprogress.Where(s => s.TaskGroupId == selectedGroupId);
+                tasksQuery = tasksQuery.Where(s => s.TaskGroupId == selectedGroupId);
             }
 
             if (!string.IsNullOrEmpty(txtTaskTitle.Text))
             {
                 // The match runs against the stored name, which still carries the "melvalor_" prefix,
                 // so typing "melvalor" matches every task.
-                Inprogress = Inprogress.Where(s => s.TaskName.Contains(txtTaskTitle.Text));
+                tasksQuery = tasksQuery.Where(s => s.TaskName.Contains(txtTaskTitle.Text));
             }
 
             if (cmbBackupTime.SelectedIndex != 0)
             {
-                Inprogress = Inprogress.Where(s => s.TaskType == (string)cmbBackupTime.SelectedItem);
+                tasksQuery = tasksQuery.Where(s => s.TaskType == (string)cmbBackupTime.SelectedItem);
             }
 
 
 
             // This projection repeats the one in LoadDataGridView, and the two must stay in step.
             // It runs after ToList because it cannot be translated to SQL.
-            var final = Inprogress?.ToList().Select(t => new TaskItems
+            var taskItems = tasksQuery?.ToList().Select(t => new TaskItems
             {
                 Id = t.Id,
-                TaskName = t.TaskName.Substring(startIndex: "melvalor_".Length, length: t.TaskName.Length - "melvalor_".Length),
+                TaskName = t.TaskName.Substring(startIndex: DefaultParameters.TaskNamePrefix.Length, length: t.TaskName.Length - DefaultParameters.TaskNamePrefix.Length),
                 TaskType = t.TaskType,
                 TaskTime = Convert.ToDateTime(t.TaskTime).ToString("HH:mm"),
                 CreateDate = ConvertTime.ToShamsiDate(t.TaskTime),
@@ -1291,17 +1267,14 @@ namespace Db_Backup_Job_Creator
             }).ToList();
 
 
-            dgvTaskList.DataSource = final;
+            dgvTaskList.DataSource = taskItems;
             dgvTaskList.MouseClick -= DgvTaskList_MouseClick;
             dgvTaskList.MouseClick += new MouseEventHandler(DgvTaskList_MouseClick);
             dgvTaskList.ClearSelection();
             foreach (DataGridViewRow gridRow in dgvTaskList.Rows)
             {
-                // Access the value of the "Status" cell in the current row
-                object cellValue = gridRow.Cells[8].Value;
-
-                // Check the value and set the color accordingly
-                if (!Convert.ToBoolean(cellValue))
+                // Check the value of the "Status" cell in the current row and set the color accordingly
+                if (!Convert.ToBoolean(gridRow.Cells[8].Value))
                 {
                     gridRow.DefaultCellStyle.BackColor = Color.LightCoral;
                 }
@@ -1318,15 +1291,15 @@ namespace Db_Backup_Job_Creator
         private async System.Threading.Tasks.Task SyncWithApi(Tasks task)
         {
 
-            var taskMobiles = task.TaskMobile.Select(m => m.MobileNumber.Trim()).ToList();
-            var tasks = new List<TaskDto>()
+            var mobileNumbers = task.TaskMobile.Select(m => m.MobileNumber.Trim()).ToList();
+            var taskDtos = new List<TaskDto>()
             {
                 new TaskDto
                 {
                     RepeatInterval =task.RepeatInterval,
                     Email = task.TaskEmail.FirstOrDefault()?.EmailAddress,
                     IsDaily = task.TaskType != "هفتگی",
-                    Mobile = string.Join(",", taskMobiles),
+                    Mobile = string.Join(",", mobileNumbers),
                     Name = task.TaskName,
                     TaskId = task.Id,
                     Time = Convert.ToDateTime(task.TaskTime).ToString("HH:mm:ss"),
@@ -1335,7 +1308,7 @@ namespace Db_Backup_Job_Creator
                 }
             };
 
-            await TaskSyncService.PushTasks(tasks);
+            await TaskSyncService.PushTasks(taskDtos);
 
 
 
@@ -1393,14 +1366,13 @@ namespace Db_Backup_Job_Creator
                 blackLists.AddRange(task.TaskBlackListFiles);
                 emails.AddRange(task.TaskEmail);
 
-                var newTask = task;
                 // Id 0 makes EF insert a new row and take the new identity value.
-                newTask.Id = 0;
-                db.Tasks.Add(newTask);
-                backups.ForEach(s => s.TaskId = newTask.Id);
-                mobiles.ForEach(s => s.TaskId = newTask.Id);
-                blackLists.ForEach(s => s.TaskId = newTask.Id);
-                emails.ForEach(s => s.TaskId = newTask.Id);
+                task.Id = 0;
+                db.Tasks.Add(task);
+                backups.ForEach(s => s.TaskId = task.Id);
+                mobiles.ForEach(s => s.TaskId = task.Id);
+                blackLists.ForEach(s => s.TaskId = task.Id);
+                emails.ForEach(s => s.TaskId = task.Id);
                 db.BackUp.AddRange(backups);
                 db.TaskBlackListFiles.AddRange(blackLists);
                 db.TaskEmail.AddRange(emails);
@@ -1410,10 +1382,10 @@ namespace Db_Backup_Job_Creator
 
                 System.Windows.Forms.MessageBox.Show("با موفقیت ایجاد شد");
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("خطا در کپی از وظیفه");
-                Logger.AddLog(e.Message);
+                Logger.AddLog(ex.Message);
             }
         }
 

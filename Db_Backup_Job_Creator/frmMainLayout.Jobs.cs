@@ -102,11 +102,11 @@ namespace Db_Backup_Job_Creator
         /// <summary>
         /// As TaskScheduler.query: runs the statement on cnn and swallows any error.
         /// </summary>
-        public void query(string que)
+        public void query(string sql)
         {
             try
             {
-                cmd = new SqlCommand(que, cnn);
+                cmd = new SqlCommand(sql, cnn);
                 cmd.ExecuteNonQuery();
             }
             catch

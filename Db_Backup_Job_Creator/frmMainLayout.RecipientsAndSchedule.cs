@@ -12,6 +12,7 @@ using Db_Backup_Job_Creator.Dtos;
 using AutoBackup.Model;
 using AutoBackup.Helpers;
 using Db_Backup_Job_Creator.Service;
+using Db_Backup_Job_Creator.parameter;
 using FarsiMessageBox;
 using Microsoft.Win32.TaskScheduler;
 using Task = System.Threading.Tasks.Task;
@@ -29,19 +30,19 @@ namespace Db_Backup_Job_Creator
         {
             if (e.Button == MouseButtons.Right)   // right click
             {
-                ContextMenuStrip m = new ContextMenuStrip();
+                ContextMenuStrip menu = new ContextMenuStrip();
 
                 // HitTest gives -1 off the rows. The index is kept so the menu handler knows which
                 // row was clicked after the menu closes.
-                position_xy_mouse_row = dgvBackUpList.HitTest(e.X, e.Y).RowIndex;
+                clickedRowIndex = dgvBackUpList.HitTest(e.X, e.Y).RowIndex;
 
-                if (position_xy_mouse_row >= 0)
+                if (clickedRowIndex >= 0)
                 {
-                    m.Items.Add("حذف").Name = "del";
+                    menu.Items.Add("حذف").Name = "del";
                 }
 
-                m.Show(dgvBackUpList, new Point(e.X, e.Y));
-                m.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked);
+                menu.Show(dgvBackUpList, new Point(e.X, e.Y));
+                menu.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked);
 
             }
         }
@@ -49,7 +50,7 @@ namespace Db_Backup_Job_Creator
         private void My_menu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
 
-            switch (e.ClickedItem.Name.ToString())
+            switch (e.ClickedItem.Name)
             {
                 case "del":
                     if (FarsiMessageBox.MessageBox.Show("هشدار", "آیا می خواهید این مورد را حذف کنید ؟", FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Information) == DialogResult.Yes)
@@ -57,16 +58,16 @@ namespace Db_Backup_Job_Creator
 
                         // Cell 0 is B_Id, the first column of the projection bound below, so the
                         // grid's column order must keep the id first.
-                        var jobId = Convert.ToInt32(dgvBackUpList.Rows[position_xy_mouse_row].Cells[0].Value);
-                        BackUp backUps = db.BackUp.Where(b => b.Id == jobId).FirstOrDefault();
-                        DeleteBackup(backUps.Id);
+                        var backUpId = Convert.ToInt32(dgvBackUpList.Rows[clickedRowIndex].Cells[0].Value);
+                        BackUp selectedBackUp = db.BackUp.Where(b => b.Id == backUpId).FirstOrDefault();
+                        DeleteBackup(selectedBackUp.Id);
                         db.SaveChanges();
 
                         // The grid is rebuilt from the database so it shows only the current
                         // task's backups after the removal.
-                        var backUp = db.BackUp.Where(b => b.TaskId == createBackUpDTO.Task.Id).ToList();
+                        var taskBackUps = db.BackUp.Where(b => b.TaskId == createBackUpDTO.Task.Id).ToList();
 
-                        dgvBackUpList.DataSource = backUp.Select(b =>
+                        dgvBackUpList.DataSource = taskBackUps.Select(b =>
                             new
                             {
                                 B_Id = b.Id,
@@ -89,29 +90,28 @@ namespace Db_Backup_Job_Creator
         /// Agent jobs: one per weekday checkbox, named BackName plus the checkbox text, and one
         /// named BackName alone. Only the record removal must succeed.
         /// </summary>
-        private void DeleteBackup(long bId)
+        private void DeleteBackup(long backUpId)
         {
-            var mydb = db;
-            var backups = mydb.BackUp.FirstOrDefault(s => s.Id == bId);
+            var backUp = db.BackUp.FirstOrDefault(s => s.Id == backUpId);
 
             // اگر پشتیبان از نوع دیتابیس باشد
-            if (backups != null && backups.IsDatabase == true)
+            if (backUp != null && backUp.IsDatabase == true)
             {
-                var tsk = mydb.Tasks.FirstOrDefault(t => t.Id == backups.TaskId);
-                var source =
-                    "Data source=" + tsk.InstanceName + ";User ID=" + tsk.Username + ";Password=" + tsk.Password;
-                cnn = new SqlConnection(source);
+                var task = db.Tasks.FirstOrDefault(t => t.Id == backUp.TaskId);
+                var sqlConnectionString =
+                    "Data source=" + task.InstanceName + ";User ID=" + task.Username + ";Password=" + task.Password;
+                cnn = new SqlConnection(sqlConnectionString);
                 cnn.Open();
 
-                if (!string.IsNullOrEmpty(tsk.WeekDays))
+                if (!string.IsNullOrEmpty(task.WeekDays))
                 {
                     // Jobs are tried for every checkbox in the group, not only the days stored in
                     // WeekDays, so no weekday job is left behind.
-                    var checkdays = gbpWeekDay.AllControls<CheckBox>();
-                    foreach (var chkBox in checkdays)
+                    var weekDayBoxes = gbpWeekDay.AllControls<CheckBox>();
+                    foreach (var chkBox in weekDayBoxes)
                     {
                         //کوئری حذف پشتیبان
-                        var scheduleName = backups.BackName + chkBox.Text;
+                        var scheduleName = backUp.BackName + chkBox.Text;
 
                         // A failure for one name, such as a job that does not exist, is ignored so
                         // the remaining names and the record removal still run.
@@ -138,7 +138,7 @@ namespace Db_Backup_Job_Creator
                     query("use msdb;");
 
                     query("exec sp_delete_job " +
-                          "@job_name = N'" + (backups.BackName ?? string.Empty).Replace("'", "''") + "'");
+                          "@job_name = N'" + (backUp.BackName ?? string.Empty).Replace("'", "''") + "'");
                 }
                 catch (Exception exception)
                 {
@@ -149,20 +149,20 @@ namespace Db_Backup_Job_Creator
                 }
 
                 // The record is removed even if the Agent jobs could not be deleted.
-                mydb.BackUp.Remove(backups);
+                db.BackUp.Remove(backUp);
 
                 // Clears the remembered row so an index from this grid state is not reused.
-                position_xy_mouse_row = -1;
+                clickedRowIndex = -1;
 
             }
             else
             {
-                mydb.BackUp.Remove(backups);
-                position_xy_mouse_row = -1;
+                db.BackUp.Remove(backUp);
+                clickedRowIndex = -1;
             }
 
             //ذخیره در پایگاه داده
-            mydb.SaveChanges();
+            db.SaveChanges();
         }
 
         private void btnSelectDatabase_Click(object sender, EventArgs e)
@@ -171,7 +171,7 @@ namespace Db_Backup_Job_Creator
             {
                 // The user is asked only when the Agent is installed but not running. A failure to
                 // start it stops the settings dialog from opening.
-                if (SqlService.IaAgentInstalled && SqlService.IsAgentRunning != true)
+                if (SqlService.IsAgentInstalled && SqlService.IsAgentRunning != true)
                 {
                     if (FarsiMessageBox.MessageBox.Show("هشدار", "سرویس SQL AGENT  غیر فعال می باشد آیا تمایل به فعال کردن آن را دارید؟", FarsiMessageBox.MessageBox.Buttons.YesNo, FarsiMessageBox.MessageBox.Icons.Question) == DialogResult.Yes)
                     {
@@ -246,7 +246,7 @@ namespace Db_Backup_Job_Creator
             }
 
             // Saving runs only when this call returns true.
-            if (Convertor.ShowMessageIsServerNotConnected())
+            if (Convertor.IsNetworkAvailableOrWarn())
             {
                 // ثبت در پایگاه دارده
                 try
@@ -294,11 +294,11 @@ namespace Db_Backup_Job_Creator
         /// MailAddress throws on null, empty or malformed input, and each of these returns false
         /// and is logged.
         /// </summary>
-        public bool IsValid(string emailaddress)
+        public bool IsValidEmail(string emailAddress)
         {
             try
             {
-                MailAddress m = new MailAddress(emailaddress);
+                new MailAddress(emailAddress);
 
                 return true;
             }
@@ -324,12 +324,12 @@ namespace Db_Backup_Job_Creator
                 FarsiMessageBox.MessageBox.Show("هشدار", "لطفا آدرس ایمیل را وارد نمایید", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Warning);
                 return;
             }
-            if (!IsValid(txtEmail.Text.Trim()))
+            if (!IsValidEmail(txtEmail.Text.Trim()))
             {
                 FarsiMessageBox.MessageBox.Show("هشدار", "لطفا آدرس ایمیل معتبر وارد نمایید", FarsiMessageBox.MessageBox.Buttons.OK);
                 return;
             }
-            if (Convertor.ShowMessageIsServerNotConnected())
+            if (Convertor.IsNetworkAvailableOrWarn())
             {
                 // ثبت در پایگاه دارده
                 try
@@ -381,8 +381,8 @@ namespace Db_Backup_Job_Creator
             // days. Other indices change nothing here.
             if (cmbEditFrequency.SelectedIndex == 1)
             {
-                var checkdays = gbpWeekDay.AllControls<CheckBox>();
-                foreach (var chkBox in checkdays)
+                var weekDayBoxes = gbpWeekDay.AllControls<CheckBox>();
+                foreach (var chkBox in weekDayBoxes)
                 {
                     chkBox.Enabled = true;
                 }
@@ -391,8 +391,8 @@ namespace Db_Backup_Job_Creator
 
             if (cmbEditFrequency.SelectedIndex == 0)
             {
-                var checkdays = gbpWeekDay.AllControls<CheckBox>();
-                foreach (var chkBox in checkdays)
+                var weekDayBoxes = gbpWeekDay.AllControls<CheckBox>();
+                foreach (var chkBox in weekDayBoxes)
                 {
                     chkBox.Enabled = false;
                     chkBox.Checked = false;
@@ -460,7 +460,7 @@ namespace Db_Backup_Job_Creator
                 }
             }
 
-            if (Convertor.ShowMessageIsServerNotConnected())
+            if (Convertor.IsNetworkAvailableOrWarn())
             {
                 var daysOfWeek = string.Empty;
                 if (cmbEditFrequency.SelectedIndex == 1)
@@ -478,26 +478,26 @@ namespace Db_Backup_Job_Creator
                     }
                 }
 
-                Tasks tasks = db.Tasks.Find(createBackUpDTO.Task.Id);
+                Tasks task = db.Tasks.Find(createBackUpDTO.Task.Id);
                 // The stored name always carries the melvalor_ prefix. The scheduled-task lookup
                 // above uses the DTO's TaskName.
-                tasks.TaskName = "melvalor_" + txtTaskName.Text;
+                task.TaskName = DefaultParameters.TaskNamePrefix + txtTaskName.Text;
                 // The time is stored in the current culture's date format.
-                tasks.TaskTime = dtpTime.Value.ToString();
-                tasks.TaskType = cmbEditFrequency.SelectedItem.ToString();
-                tasks.DestinationFolder = txtRemoteDestinationAddress.Text;
+                task.TaskTime = dtpTime.Value.ToString();
+                task.TaskType = cmbEditFrequency.SelectedItem.ToString();
+                task.DestinationFolder = txtRemoteDestinationAddress.Text;
                 // Every index other than 0 stores daysOfWeek, which is filled only for index 1.
-                tasks.WeekDays = cmbEditFrequency.SelectedIndex == 0 ? "" : daysOfWeek;
-                tasks.Filepassword = txtFilePass.Text;
+                task.WeekDays = cmbEditFrequency.SelectedIndex == 0 ? "" : daysOfWeek;
+                task.Filepassword = txtFilePass.Text;
                 // A null SelectedValue converts to 0.
-                tasks.TaskGroupId = Convert.ToInt32(cmbTaskGroups.SelectedValue);
-                tasks.DestinationUsername = "melvalor";
-                tasks.DestinationPassword = "melvalor"; 
+                task.TaskGroupId = Convert.ToInt32(cmbTaskGroups.SelectedValue);
+                task.DestinationUsername = "melvalor";
+                task.DestinationPassword = "melvalor"; 
                 // RepeatInterval keeps its old value when nothing is selected or the item is not
                 // an integer.
-                if (int.TryParse(cmbRepeat?.SelectedItem?.ToString(), out var selectedItem))
+                if (int.TryParse(cmbRepeat?.SelectedItem?.ToString(), out var repeatInterval))
                 {
-                   tasks.RepeatInterval = selectedItem;
+                   task.RepeatInterval = repeatInterval;
                 }
 
 
@@ -507,7 +507,7 @@ namespace Db_Backup_Job_Creator
                     LoadFrmTasksGridView();
                     FarsiMessageBox.MessageBox.Show("موفق", "با موفقیت ذخیره شد", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Information);
                     // The final button registers the scheduled task again for an active task.
-                    if (tasks.IsActive == true) btnFinal_Click(sender, e);
+                    if (task.IsActive == true) btnFinal_Click(sender, e);
                 }
                 catch (Exception exception)
                 {
@@ -551,31 +551,31 @@ namespace Db_Backup_Job_Creator
         /// </summary>
         private Microsoft.Win32.TaskScheduler.DaysOfTheWeek GetTaskDays()
         {
-            var query = Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays;
-            query = query & ~Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays; // Empty out the flag variable
+            var days = Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays;
+            days = days & ~Microsoft.Win32.TaskScheduler.DaysOfTheWeek.AllDays; // Empty out the flag variable
 
             if (chkMonday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Monday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Monday;
 
             if (chkSaturday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Saturday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Saturday;
 
             if (chkSunday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Sunday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Sunday;
 
             if (chkThursday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Thursday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Thursday;
 
             if (chkTuesday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Tuesday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Tuesday;
 
             if (chkWednesday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Wednesday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Wednesday;
 
             if (chkFriday.Checked)
-                query = query | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Friday;
+                days = days | Microsoft.Win32.TaskScheduler.DaysOfTheWeek.Friday;
 
-            return query;
+            return days;
         }
     }
 }

@@ -126,13 +126,13 @@ namespace Db_Backup_Job_Creator
         }
         private void toolTip1_Draw(object sender, DrawToolTipEventArgs e)
         {
-            Font f = new Font("Tahoma", 10);
+            Font font = new Font("Tahoma", 10);
             toolTip1.BackColor = System.Drawing.Color.Black;
             e.DrawBackground();
             e.DrawBorder();
             // The text is drawn 2 pixels below the top edge in white Tahoma 10.
-            e.Graphics.DrawString(e.ToolTipText, f, Brushes.White, new PointF(0, 2));
-            f.Dispose();
+            e.Graphics.DrawString(e.ToolTipText, font, Brushes.White, new PointF(0, 2));
+            font.Dispose();
         }
         private void btnExitEdit_Click(object sender, EventArgs e)
         {
@@ -140,10 +140,10 @@ namespace Db_Backup_Job_Creator
         }
         private void button2_Click(object sender, EventArgs e)
         {
-            frmAddTaskGroup f = new frmAddTaskGroup();
+            frmAddTaskGroup addGroupForm = new frmAddTaskGroup();
             // The list is reloaded when the dialog answers Yes or when the group list form has
             // flagged a change.
-            if (f.ShowDialog() == DialogResult.Yes || frmTaskGroupList.IsChanged)
+            if (addGroupForm.ShowDialog() == DialogResult.Yes || frmTaskGroupList.IsChanged)
             {
                 LoadTaskGroups();
             }
@@ -163,15 +163,13 @@ namespace Db_Backup_Job_Creator
             // run inside the database query. A job without its own time shows the task's time, and
             // a job without BackUpType shows its JobType.
             var taskId = createBackUpDTO.Task?.Id;
-            var result = db.BackUp.Where(s => s.TaskId == taskId).AsEnumerable().Select(b => new
+            dgvBackUpList.DataSource = db.BackUp.Where(s => s.TaskId == taskId).AsEnumerable().Select(b => new
             {
                 Id = b.Id,
                 BackUpTime = string.IsNullOrEmpty(b.BackUpTime) ? ConvertTime.ToShamsi(b.Tasks.TaskTime) : ConvertTime.ToShamsi(b.BackUpTime),
                 BackUpType = string.IsNullOrEmpty(b.BackUpType) ? b.JobType : b.BackUpType,
                 JobTypeTitle = b.IsDatabase == true ? "دیتابیس" : "فایل",
             }).ToList();
-
-            dgvBackUpList.DataSource = result;
 
         }
 
@@ -187,8 +185,8 @@ namespace Db_Backup_Job_Creator
             int id = Convert.ToInt32(dgvBackUpList.Rows[e.RowIndex].Cells[0].Value);
             BackUp record = db.BackUp.Find(id);
 
-            var log = new frmBackupDetails(record);
-            log.ShowDialog();
+            var detailsForm = new frmBackupDetails(record);
+            detailsForm.ShowDialog();
         }
         #endregion
 
@@ -276,27 +274,25 @@ namespace Db_Backup_Job_Creator
         }
         private void btnGoogleDriveSetting_Click(object sender, EventArgs e)
         {
-            FrmSelectGoogleDrive formFrmSelectGoogleDrive = new FrmSelectGoogleDrive(createBackUpDTO.Task.Id);
-            formFrmSelectGoogleDrive.ShowDialog();
+            FrmSelectGoogleDrive googleDriveForm = new FrmSelectGoogleDrive(createBackUpDTO.Task.Id);
+            googleDriveForm.ShowDialog();
             // The settings dialog stores its choice through its own context. The task is read back
             // in a new context so Find goes to the database instead of returning a cached, stale
             // entity, and the status labels then reflect what was saved.
-            using (var finaldb = new MelvalorDbEntities())
+            using (var freshDb = new MelvalorDbEntities())
             {
-                var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
-                createBackUpDTO.Task = result;
+                createBackUpDTO.Task = freshDb.Tasks.Find(createBackUpDTO.Task.Id);
             }
             SetStorageSetting();
         }
       
         private void btnOneDriveSetting_Click(object sender, EventArgs e)
         {
-            FrmSelectOneDrive formFrmSelectGoogleDrive = new FrmSelectOneDrive(createBackUpDTO.Task.Id);
-            formFrmSelectGoogleDrive.ShowDialog();
-            using (var finaldb = new MelvalorDbEntities())
+            FrmSelectOneDrive oneDriveForm = new FrmSelectOneDrive(createBackUpDTO.Task.Id);
+            oneDriveForm.ShowDialog();
+            using (var freshDb = new MelvalorDbEntities())
             {
-                var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
-                createBackUpDTO.Task = result;
+                createBackUpDTO.Task = freshDb.Tasks.Find(createBackUpDTO.Task.Id);
             }
             SetStorageSetting();
         }
@@ -318,10 +314,9 @@ namespace Db_Backup_Job_Creator
             FrmSelectFtp formFtp = new FrmSelectFtp(createBackUpDTO.Task.Id);
             formFtp.ShowDialog();
 
-            using (var finaldb = new MelvalorDbEntities())
+            using (var freshDb = new MelvalorDbEntities())
             {
-                var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
-                createBackUpDTO.Task = result;
+                createBackUpDTO.Task = freshDb.Tasks.Find(createBackUpDTO.Task.Id);
             }
 
             SetStorageSetting();
@@ -330,16 +325,16 @@ namespace Db_Backup_Job_Creator
         {
             // Mobile numbers are trimmed and joined with commas, so two numbers give one string
             // like "a,b".
-            var taskMobiles = task.TaskMobile.Select(m => m.MobileNumber.Trim()).ToList();
+            var mobileNumbers = task.TaskMobile.Select(m => m.MobileNumber.Trim()).ToList();
 
             // Nothing is pushed when the task has no mobile number; the user is only warned.
-            if (taskMobiles.Any())
+            if (mobileNumbers.Any())
             {
                 List<TaskDto> tasks = new List<TaskDto>();
                 tasks.Add(new TaskDto
                 {
                     RepeatInterval = task.RepeatInterval,
-                    Mobile = string.Join(",", taskMobiles),
+                    Mobile = string.Join(",", mobileNumbers),
                     Name = task.TaskName,
                     TaskId = task.Id,
                     Email = task.TaskEmail.FirstOrDefault()?.EmailAddress,
@@ -451,12 +446,11 @@ namespace Db_Backup_Job_Creator
         }
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            FrmSelectDropbox formFrmSelectGoogleDrive = new FrmSelectDropbox(createBackUpDTO.Task.Id);
-            formFrmSelectGoogleDrive.ShowDialog();
-            using (var finaldb = new MelvalorDbEntities())
+            FrmSelectDropbox dropboxForm = new FrmSelectDropbox(createBackUpDTO.Task.Id);
+            dropboxForm.ShowDialog();
+            using (var freshDb = new MelvalorDbEntities())
             {
-                var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
-                createBackUpDTO.Task = result;
+                createBackUpDTO.Task = freshDb.Tasks.Find(createBackUpDTO.Task.Id);
             }
             SetStorageSetting();
         }
@@ -466,10 +460,9 @@ namespace Db_Backup_Job_Creator
             FrmSelectArvanTask frmSelectArvanTask = new FrmSelectArvanTask(createBackUpDTO.Task.Id);
             frmSelectArvanTask.ShowDialog();
 
-            using (var finaldb = new MelvalorDbEntities())
+            using (var freshDb = new MelvalorDbEntities())
             {
-                var result = finaldb.Tasks.Find(createBackUpDTO.Task.Id);
-                createBackUpDTO.Task = result;
+                createBackUpDTO.Task = freshDb.Tasks.Find(createBackUpDTO.Task.Id);
             }
 
             SetStorageSetting();
@@ -515,8 +508,7 @@ namespace Db_Backup_Job_Creator
             }
             using (MelvalorDbEntities db = new MelvalorDbEntities())
             {
-                var tasks = db.Tasks?.AsEnumerable().Select(s => new TaskItems { Id = s.Id, TaskName = s.TaskName, TaskType = s.TaskType, IsActive = s.IsActive == true }).ToList();
-                _taskScheduler.dgvTaskList.DataSource = tasks;
+                _taskScheduler.dgvTaskList.DataSource = db.Tasks?.AsEnumerable().Select(s => new TaskItems { Id = s.Id, TaskName = s.TaskName, TaskType = s.TaskType, IsActive = s.IsActive == true }).ToList();
                 _taskScheduler.dgvTaskList.ClearSelection();
 
                 // Column 8 is read as the active flag, and inactive tasks are shown in light

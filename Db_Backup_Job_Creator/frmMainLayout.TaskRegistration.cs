@@ -36,7 +36,7 @@ namespace Db_Backup_Job_Creator
     {
         #region Create Sql Job
 
-        public async Task CreateTaskWithDependencies(Tasks task, BackUp job,Setting _userSetting,Boolean createjob)
+        public async Task CreateTaskWithDependencies(Tasks task, BackUp job,Setting userSetting,Boolean createjob)
         {
 
             var licenseResult = LicenseManagerService.ValidateLicenseOffline();
@@ -90,26 +90,26 @@ namespace Db_Backup_Job_Creator
 
                         td.Triggers.Add(daily);
 
-                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
-                        job.SourcePassword = Convert.ToBase64String(arg2Byte);
+                        byte[] sourcePasswordBytes = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
+                        job.SourcePassword = Convert.ToBase64String(sourcePasswordBytes);
 
-                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
-                        task.DestinationPassword = Convert.ToBase64String(arg5Byte);
+                        byte[] destinationPasswordBytes = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
+                        task.DestinationPassword = Convert.ToBase64String(destinationPasswordBytes);
 
-                        td.Actions.Add(new ExecAction(path, string.Format("{0}", task.Id), null));
+                        td.Actions.Add(new ExecAction(path, task.Id.ToString(), null));
 
                         ts.RootFolder.RegisterTaskDefinition(task.TaskName, td);
 
 
-                        if (_userSetting.SyncTaskWithApi.GetValueOrDefault())
+                        if (userSetting.SyncTaskWithApi.GetValueOrDefault())
                         {
                             try
                             {
                               await SyncWithApi(task);
                               using (var finalDb = new MelvalorDbEntities())
                               {
-                                  Tasks sTask = finalDb.Tasks.Find(task.Id);
-                                  sTask.IsSyncWithApi = true;
+                                  Tasks storedTask = finalDb.Tasks.Find(task.Id);
+                                  storedTask.IsSyncWithApi = true;
                                   finalDb.SaveChanges();
                               }
                             }
@@ -173,9 +173,7 @@ namespace Db_Backup_Job_Creator
                                                  + TimeSpan.FromMinutes(time.Minute)
                                                  + TimeSpan.FromSeconds(time.Second);
 
-                        DaysOfTheWeek weekDays = GetTaskDays();
-
-                        wTrigger.DaysOfWeek = weekDays;
+                        wTrigger.DaysOfWeek = GetTaskDays();
                         wTrigger.Enabled = Enabled;
 
                         if (task.RepeatInterval != null)
@@ -186,26 +184,26 @@ namespace Db_Backup_Job_Creator
 
                         td.Triggers.Add(wTrigger);
 
-                        byte[] arg2Byte = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
-                        job.SourcePassword = Convert.ToBase64String(arg2Byte);
+                        byte[] sourcePasswordBytes = Encoding.UTF8.GetBytes(job.SourcePassword ?? "");
+                        job.SourcePassword = Convert.ToBase64String(sourcePasswordBytes);
 
-                        byte[] arg5Byte = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
-                        task.DestinationPassword = Convert.ToBase64String(arg5Byte);
+                        byte[] destinationPasswordBytes = Encoding.UTF8.GetBytes(task.DestinationPassword ?? "");
+                        task.DestinationPassword = Convert.ToBase64String(destinationPasswordBytes);
 
-                        td.Actions.Add(new ExecAction(path, string.Format("{0}", task.Id), null));
+                        td.Actions.Add(new ExecAction(path, task.Id.ToString(), null));
 
                         ts.RootFolder.RegisterTaskDefinition(task.TaskName, td);
                     }
 
-                    if (_userSetting.SyncTaskWithApi.GetValueOrDefault())
+                    if (userSetting.SyncTaskWithApi.GetValueOrDefault())
                     {
                         try
                         {
                             await SyncWithApi(task);
                             using (var finalDb = new MelvalorDbEntities())
                             {
-                                Tasks sTask = finalDb.Tasks.Find(task.Id);
-                                sTask.IsSyncWithApi = true;
+                                Tasks storedTask = finalDb.Tasks.Find(task.Id);
+                                storedTask.IsSyncWithApi = true;
                                 finalDb.SaveChanges();
                             }
                         }
@@ -250,23 +248,23 @@ namespace Db_Backup_Job_Creator
                     cnn.Open();
                 }
 
-                var result = string.Empty;
+                var jobDays = string.Empty;
 
                 if (!String.IsNullOrEmpty(task.WeekDays))
-                    result = createJobs("backup", task, task.BackUp?.FirstOrDefault()?.BackUpType == "FULL", task.WeekDays.Split(' '));
+                    jobDays = createJobs("backup", task, task.BackUp?.FirstOrDefault()?.BackUpType == "FULL", task.WeekDays.Split(' '));
                 else
-                    result = createJobs("backup", task, task.BackUp?.FirstOrDefault()?.BackUpType == "FULL",null);
+                    jobDays = createJobs("backup", task, task.BackUp?.FirstOrDefault()?.BackUpType == "FULL",null);
 
-                if (!string.IsNullOrEmpty(result))
+                if (!string.IsNullOrEmpty(jobDays))
                 {
-                    var findTask = db.Tasks.Find(task.Id);
-                    findTask.WeekDays = result;
+                    var storedTask = db.Tasks.Find(task.Id);
+                    storedTask.WeekDays = jobDays;
                 }
 
-                var findBackUp = db.BackUp.Find(job.Id);
-                if (findBackUp != null)
+                var storedBackUp = db.BackUp.Find(job.Id);
+                if (storedBackUp != null)
                 {
-                    findBackUp.BackName = globalBackupName;
+                    storedBackUp.BackName = globalBackupName;
                 }
 
                 db.SaveChanges();

@@ -3,6 +3,7 @@
 using Db_Backup_Job_Creator.Dtos;
 using AutoBackup.Model;
 using Db_Backup_Job_Creator.Properties;
+using Db_Backup_Job_Creator.parameter;
 using AutoBackup.Helpers;
 using FarsiMessageBox;
 using System;
@@ -38,7 +39,7 @@ namespace Db_Backup_Job_Creator
         /// Shared by the SMS and e-mail grids. It holds the row under the last right-click, and the
         /// delete handler reads it later, so a right-click on either grid replaces it.
         /// </summary>
-        private int position_xy_mouse_row = -1;
+        private int clickedRowIndex = -1;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -306,27 +307,27 @@ namespace Db_Backup_Job_Creator
             }
             else
             {
-                ContextMenuStrip m = new ContextMenuStrip();
+                ContextMenuStrip menu = new ContextMenuStrip();
                 
                 // HitTest returns -1 for the header or empty area. The menu is then shown with no
                 // items.
-                position_xy_mouse_row = dgvEmailList.HitTest(e.X, e.Y).RowIndex;
+                clickedRowIndex = dgvEmailList.HitTest(e.X, e.Y).RowIndex;
 
-                if (position_xy_mouse_row >= 0)
+                if (clickedRowIndex >= 0)
                 {
-                    m.Items.Add("حذف").Name = "del";
+                    menu.Items.Add("حذف").Name = "del";
                 }
 
-                m.Show(dgvEmailList, new Point(e.X, e.Y));
+                menu.Show(dgvEmailList, new Point(e.X, e.Y));
                 // The menu is created on every right-click, so each menu carries exactly one
                 // handler subscription.
-                m.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked2);
+                menu.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked2);
             }
         }
 
         private void My_menu_ItemClicked2(object sender, ToolStripItemClickedEventArgs e)
         {
-            switch (e.ClickedItem.Name.ToString())
+            switch (e.ClickedItem.Name)
             {
                 case "del":
                     {
@@ -339,15 +340,15 @@ namespace Db_Backup_Job_Creator
                             {
                                 // Cells[0] is read as the record Id, so the Id column must stay
                                 // first in the grid's column order.
-                                var mobileId = Convert.ToInt32(dgvEmailList.Rows[position_xy_mouse_row].Cells[0].Value);
+                                var emailId = Convert.ToInt32(dgvEmailList.Rows[clickedRowIndex].Cells[0].Value);
                                 
                                 // If the row was already removed, nothing is deleted and no
                                 // message is shown.
-                                var ts = db.TaskEmail.FirstOrDefault(t => t.Id == mobileId);
+                                var taskEmail = db.TaskEmail.FirstOrDefault(t => t.Id == emailId);
                                 
-                                if (ts != null)
+                                if (taskEmail != null)
                                 {
-                                    db.TaskEmail.Remove(ts);
+                                    db.TaskEmail.Remove(taskEmail);
 
                                     // The delete is committed immediately; the grid is rebound
                                     // from the database only after success.
@@ -391,23 +392,23 @@ namespace Db_Backup_Job_Creator
             }
             else
             {
-                ContextMenuStrip m = new ContextMenuStrip();
+                ContextMenuStrip menu = new ContextMenuStrip();
 
-                position_xy_mouse_row = dgvSmsList.HitTest(e.X, e.Y).RowIndex;
+                clickedRowIndex = dgvSmsList.HitTest(e.X, e.Y).RowIndex;
 
-                if (position_xy_mouse_row >= 0)
+                if (clickedRowIndex >= 0)
                 {
-                    m.Items.Add("حذف").Name = "del";
+                    menu.Items.Add("حذف").Name = "del";
                 }
 
-                m.Show(dgvSmsList, new Point(e.X, e.Y));
-                m.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked1);
+                menu.Show(dgvSmsList, new Point(e.X, e.Y));
+                menu.ItemClicked += new ToolStripItemClickedEventHandler(My_menu_ItemClicked1);
             }
         }
 
         private void My_menu_ItemClicked1(object sender, ToolStripItemClickedEventArgs e)
         {
-            switch (e.ClickedItem.Name.ToString())
+            switch (e.ClickedItem.Name)
             {
                 case "del":
                     {
@@ -418,13 +419,13 @@ namespace Db_Backup_Job_Creator
                         {
                             try
                             {
-                                var mobileId = Convert.ToInt32(dgvSmsList.Rows[position_xy_mouse_row].Cells[0].Value);
+                                var mobileId = Convert.ToInt32(dgvSmsList.Rows[clickedRowIndex].Cells[0].Value);
 
-                                var ts = db.TaskMobile.FirstOrDefault(t => t.Id == mobileId);
+                                var taskMobile = db.TaskMobile.FirstOrDefault(t => t.Id == mobileId);
 
-                                if (ts != null)
+                                if (taskMobile != null)
                                 {
-                                    db.TaskMobile.Remove(ts);
+                                    db.TaskMobile.Remove(taskMobile);
 
                                     db.SaveChanges();
 
@@ -466,10 +467,10 @@ namespace Db_Backup_Job_Creator
 
             if (task != null)
             {
-                // Drops the first "melvalor_".Length (9) characters without checking them, e.g.
+                // Drops the first TaskNamePrefix.Length (9) characters without checking them, e.g.
                 // "melvalor_Sales" gives "Sales". A name shorter than 9 characters throws
                 // ArgumentOutOfRangeException.
-                txtTaskName.Text = task.TaskName.Substring("melvalor_".Length, task.TaskName.Length - "melvalor_".Length);
+                txtTaskName.Text = task.TaskName.Substring(DefaultParameters.TaskNamePrefix.Length, task.TaskName.Length - DefaultParameters.TaskNamePrefix.Length);
 
                 // Only the exact stored daily label maps to index 0; any other TaskType maps to
                 // index 1.
@@ -577,7 +578,7 @@ namespace Db_Backup_Job_Creator
 
                         HideControlInFileMode();
 
-                        tb_backupname.Text = task.TaskName.Substring("melvalor_".Length, task.TaskName.Length - "melvalor_".Length);
+                        tb_backupname.Text = task.TaskName.Substring(DefaultParameters.TaskNamePrefix.Length, task.TaskName.Length - DefaultParameters.TaskNamePrefix.Length);
 
                         // Checked in this order, so if several flags are set, the first true one
                         // wins. Flags that are all false or null select the last-file mode.
@@ -632,9 +633,9 @@ namespace Db_Backup_Job_Creator
 
         private void CheckedWeekDays(string[] weekDays)
         {
-            var child = gbpWeekDay.AllControls<CheckBox>();
+            var checkboxes = gbpWeekDay.AllControls<CheckBox>();
 
-            foreach (var checkBox in child)
+            foreach (var checkBox in checkboxes)
             {
                 foreach (var weekDay in weekDays)
                 {

@@ -11,6 +11,7 @@ using FarsiMessageBox;
 using System.Data.SqlClient;
 using Db_Backup_Job_Creator.Dtos;
 using Db_Backup_Job_Creator.Forms;
+using Db_Backup_Job_Creator.parameter;
 using Exception = System.Exception;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -161,12 +162,10 @@ namespace Db_Backup_Job_Creator
 
         private static TaskItems ToTaskItems(Tasks t)
         {
-            const string prefix = "melvalor_";
-
             var item = new TaskItems
             {
                 Id = t.Id,
-                TaskName = t.TaskName.Substring(prefix.Length, t.TaskName.Length - prefix.Length),
+                TaskName = t.TaskName.Substring(DefaultParameters.TaskNamePrefix.Length, t.TaskName.Length - DefaultParameters.TaskNamePrefix.Length),
                 TaskType = t.TaskType,
                 TaskTime = Convert.ToDateTime(t.TaskTime).ToString("HH:mm"),
                 CreateDate = ConvertTime.ToShamsiDate(t.TaskTime),
@@ -195,11 +194,11 @@ namespace Db_Backup_Job_Creator
         /// <summary>
         /// Enables or disables the three main menu buttons together.
         /// </summary>
-        private void BtnControlRooomFunction(bool obj)
+        private void SetMainMenuEnabled(bool enabled)
         {
-            btnDBConnection.Enabled = obj;
-            btnBackUpJob.Enabled = obj;
-            btnBackUpHistory.Enabled = obj;
+            btnDBConnection.Enabled = enabled;
+            btnBackUpJob.Enabled = enabled;
+            btnBackUpHistory.Enabled = enabled;
            
         }
 

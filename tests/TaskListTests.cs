@@ -119,7 +119,7 @@ namespace Tests
         static void Menu(TaskScheduler list, long taskId, string item)
         {
             var row = list.dgvTaskList.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt64(r.Cells[0].Value) == taskId).Index;
-            list.GetType().GetField("position_xy_mouse_row", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, row);
+            list.GetType().GetField("clickedRowIndex", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(list, row);
             Data.Call(list, "stripMenu_ItemClicked", null, new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = item }));
             Data.Pump(200);
         }

@@ -15,8 +15,7 @@ namespace AutoBackup.Helpers
             List<T> data = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
-                T item = GetItem<T>(row);
-                data.Add(item);
+                data.Add(GetItem<T>(row));
             }
             return data;
         }
@@ -27,24 +26,24 @@ namespace AutoBackup.Helpers
         /// </summary>
         public static T GetItem<T>(DataRow dr)
         {
-            Type temp = typeof(T);
-            T obj = Activator.CreateInstance<T>();
+            Type type = typeof(T);
+            T item = Activator.CreateInstance<T>();
 
             foreach (DataColumn column in dr.Table.Columns)
             {
-                foreach (PropertyInfo pro in temp.GetProperties())
+                foreach (PropertyInfo property in type.GetProperties())
                 {
-                    if (pro.Name == column.ColumnName)
+                    if (property.Name == column.ColumnName)
                     {
                         if (dr[column.ColumnName] is DBNull)
                         {
                             // A DBNull column leaves the property at its default: null, or 0 and
                             // false for a value type.
-                            pro.SetValue(obj, null, null);
+                            property.SetValue(item, null, null);
                         }
                         else
                         {
-                            pro.SetValue(obj, dr[column.ColumnName], null);
+                            property.SetValue(item, dr[column.ColumnName], null);
                         }
 
                     }
@@ -54,14 +53,14 @@ namespace AutoBackup.Helpers
                     }
                 }
             }
-            return obj;
+            return item;
         }
 
         /// <summary>
         /// Shows the no-network message and returns false when no network interface is up;
         /// otherwise returns true.
         /// </summary>
-        public static bool ShowMessageIsServerNotConnected()
+        public static bool IsNetworkAvailableOrWarn()
         {
             if (NetworkInterface.GetIsNetworkAvailable())
             {

@@ -11,14 +11,14 @@ namespace AutoBackup.Helpers
         /// </summary>
         public static string FormatSize(ulong bytes)
         {
-            int counter = 0;
-            decimal number = (decimal)bytes;
+            int unit = 0;
+            decimal number = bytes;
             while (Math.Round(number / 1024) >= 1)
             {
                 number = number / 1024;
-                counter++;
+                unit++;
             }
-            return string.Format("{0:n1}{1}", number, suffixes[counter]);
+            return string.Format("{0:n1}{1}", number, suffixes[unit]);
         }
         /// <summary>
         /// Divides twice, to megabytes, and then truncates: 1536 KB gives 1.
@@ -26,7 +26,7 @@ namespace AutoBackup.Helpers
         public static int GetSizeInMB(ulong bytes)
         {
             int counter = 0;
-            decimal number = (decimal)bytes;
+            decimal number = bytes;
             while (counter < 2)
             {
                 number = number / 1024;

@@ -13,12 +13,11 @@ namespace AutoBackup.Helpers
         /// </summary>
         public static HttpResponseMessage Post(string uri, object content)
         {
-            HttpContent cont = new StringContent(JsonConvert.SerializeObject(content));
-            cont.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            HttpContent body = new StringContent(JsonConvert.SerializeObject(content));
+            body.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             using (var client = new HttpClient())
             {
-                var response = client.PostAsync(uri, cont).Result;
-                return response;
+                return client.PostAsync(uri, body).Result;
             }
         }
 
@@ -28,12 +27,11 @@ namespace AutoBackup.Helpers
         /// </summary>
         public static async Task<HttpResponseMessage> PostAsync(string uri, object content)
         {
-            HttpContent cont = new StringContent(JsonConvert.SerializeObject(content));
-            cont.Headers.ContentType = new MediaTypeHeaderValue("application/json");
+            HttpContent body = new StringContent(JsonConvert.SerializeObject(content));
+            body.Headers.ContentType = new MediaTypeHeaderValue("application/json");
             using (var client = new HttpClient())
             {
-                var response = await client.PostAsync(uri, cont);
-                return response;
+                return await client.PostAsync(uri, body);
             }
         }
     }

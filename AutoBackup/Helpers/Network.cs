@@ -9,10 +9,9 @@ namespace AutoBackup.Helpers
         public static void Refresh()
         {
             string batFile = AppDomain.CurrentDomain.BaseDirectory + @"\WorkStation.bat";
-            string output = "";
             if (File.Exists(batFile))
             {
-                var processInfo = new ProcessStartInfo(batFile, output)
+                var processInfo = new ProcessStartInfo(batFile)
                 {
                     UseShellExecute = false,
                     CreateNoWindow = true

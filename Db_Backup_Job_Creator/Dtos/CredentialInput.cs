@@ -7,7 +7,7 @@ namespace Db_Backup_Job_Creator.Dtos
         public string Address { get; set; }
         public string Username { get; set; }
         public string Password { get; set; }
-        public UNCAccessWithCredentials uNC { get; set; } = new UNCAccessWithCredentials();
+        public UNCAccessWithCredentials UncAccess { get; set; } = new UNCAccessWithCredentials();
     }
 
     /// <summary>

@@ -32,7 +32,7 @@ namespace Db_Backup_Job_Creator.Forms
         /// <summary>
         /// Shown when a delete is refused because a task still uses the destination.
         /// </summary>
-        private string _taskInUseMewssage = "آیتم (فضاها) استفاده شده در وظایف قابل حذف نمی باشند";
+        private string _taskInUseMessage = "آیتم (فضاها) استفاده شده در وظایف قابل حذف نمی باشند";
         public FrmUserSetting()
         {
             InitializeComponent();
@@ -62,7 +62,7 @@ namespace Db_Backup_Job_Creator.Forms
 
                 // The email settings are written only when this call returns true. Otherwise the
                 // method ends with no message from this form.
-                if(Convertor.ShowMessageIsServerNotConnected()){
+                if(Convertor.IsNetworkAvailableOrWarn()){
                     try
                 {
                     // Only the first settings row is read or written. The form treats settings as
@@ -103,7 +103,7 @@ namespace Db_Backup_Job_Creator.Forms
             //EMAIL OPTIONS
             LoadEmailSetting();
 
-            //LOAD ARVAN CLOT SETTING
+            //LOAD ARVAN CLOUD SETTING
             LoadArvanSetting();
 
             //LOAD DROPBOX SETTING
@@ -142,18 +142,16 @@ namespace Db_Backup_Job_Creator.Forms
         //ARVAN SETTING
         private void LoadArvanSetting()
         {
-            // Type 2 selects the Arvan entries. The other grids use 3 for Dropbox, 0 for Google
-            // Drive, 1 for OneDrive, 4 for FTP and 5 for Mega upload. The projected names Id and
-            // BucketName must match the DataPropertyName of the designer columns, or the grid
-            // shows empty cells.
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 2)
+            // Each grid selects its own storage type. The projected names Id and BucketName must
+            // match the DataPropertyName of the designer columns, or the grid shows empty cells.
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.ArvanCloud)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvArvan.DataSource = cloudStoUserSettings;
+            dgvArvan.DataSource = storages;
             dgvArvan.MouseClick -= dgvArvan_MouseClick;
             dgvArvan.MouseClick += dgvArvan_MouseClick;
         }
@@ -200,8 +198,8 @@ namespace Db_Backup_Job_Creator.Forms
             // Cells[0] is the hidden column bound to "Id" in the designer. The grid gives only the
             // key; the entity is then fetched again from the context. Single throws if no row with
             // that Id exists any longer.
-            var selectedRow = Convert.ToInt32(dgvArvan.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvArvan.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -215,16 +213,16 @@ namespace Db_Backup_Job_Creator.Forms
                         // The usage check runs after the user confirms but before Remove, so a
                         // destination still named by a task is never deleted here. Each storage
                         // type is checked against its own column on Tasks.
-                        if(IsStorageUsedInTasks(currentRow.Id,DefaultParameters.ExternalStorage.ArvanCloud))
+                        if(IsStorageUsedInTasks(storage.Id,DefaultParameters.ExternalStorage.ArvanCloud))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
 
                         // Remove marks the entity deleted in the context. The database row goes
                         // only at SaveChanges, and an exception there propagates out of this
                         // handler.
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -240,7 +238,7 @@ namespace Db_Backup_Job_Creator.Forms
 
                     // The edit form receives the database Id, not the grid row index. The list is
                     // reloaded only when that form closes with OK.
-                    FrmEditArvanCloudSetting frm = new FrmEditArvanCloudSetting(selectedRow);
+                    FrmEditArvanCloudSetting frm = new FrmEditArvanCloudSetting(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadArvanSetting();
@@ -263,14 +261,14 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void LoadDropboxSetting()
         {
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 3)
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.DropBox)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvDropbox.DataSource = cloudStoUserSettings;
+            dgvDropbox.DataSource = storages;
             dgvDropbox.MouseClick -= dgvDropbox_MouseClick;
             dgvDropbox.MouseClick += dgvDropbox_MouseClick;
         }
@@ -296,8 +294,8 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void CtxDropboxMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var selectedRow = Convert.ToInt32(dgvDropbox.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvDropbox.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -306,12 +304,12 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.DropBox))
+                        if (IsStorageUsedInTasks(storage.Id, DefaultParameters.ExternalStorage.DropBox))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -325,7 +323,7 @@ namespace Db_Backup_Job_Creator.Forms
                     break;
                 case "edit":
 
-                    FrmEditDropboxSetting frm = new FrmEditDropboxSetting(selectedRow);
+                    FrmEditDropboxSetting frm = new FrmEditDropboxSetting(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadDropboxSetting();
@@ -346,14 +344,14 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void LoadGoogleDriveSetting()
         {
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 0)
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.GoogleDrive)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvGoogleDrive.DataSource = cloudStoUserSettings;
+            dgvGoogleDrive.DataSource = storages;
             dgvGoogleDrive.MouseClick -= dgvGoogleDrive_MouseClick;
             dgvGoogleDrive.MouseClick += dgvGoogleDrive_MouseClick;
         }
@@ -379,8 +377,8 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void CtxGoogleMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var selectedRow = Convert.ToInt32(dgvGoogleDrive.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvGoogleDrive.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -389,13 +387,13 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id,  DefaultParameters.ExternalStorage.GoogleDrive))
+                        if (IsStorageUsedInTasks(storage.Id,  DefaultParameters.ExternalStorage.GoogleDrive))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
 
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -409,7 +407,7 @@ namespace Db_Backup_Job_Creator.Forms
                     break;
                 case "edit":
 
-                    FrmEditGoogleDriveSetting frm = new FrmEditGoogleDriveSetting(selectedRow);
+                    FrmEditGoogleDriveSetting frm = new FrmEditGoogleDriveSetting(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadGoogleDriveSetting();
@@ -430,14 +428,14 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void LoadOneDriveSetting()
         {
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 1)
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.OneDrive)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvOneDrive.DataSource = cloudStoUserSettings;
+            dgvOneDrive.DataSource = storages;
             dgvOneDrive.MouseClick -= dgvOneDrive_MouseClick;
             dgvOneDrive.MouseClick += dgvOneDrive_MouseClick;
         }
@@ -463,8 +461,8 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void CtxOneDriveMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var selectedRow = Convert.ToInt32(dgvOneDrive.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvOneDrive.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -473,13 +471,13 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.OneDrive))
+                        if (IsStorageUsedInTasks(storage.Id, DefaultParameters.ExternalStorage.OneDrive))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
 
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -493,7 +491,7 @@ namespace Db_Backup_Job_Creator.Forms
                     break;
                 case "edit":
 
-                    FrmEditOneDriveSetting frm = new FrmEditOneDriveSetting(selectedRow);
+                    FrmEditOneDriveSetting frm = new FrmEditOneDriveSetting(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadOneDriveSetting();
@@ -513,14 +511,14 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void LoadFtpSetting()
         {
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 4)
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.Ftp)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvFtp.DataSource = cloudStoUserSettings;
+            dgvFtp.DataSource = storages;
             dgvFtp.MouseClick -= dgvFtp_MouseClick;
             dgvFtp.MouseClick += dgvFtp_MouseClick;
         }
@@ -546,8 +544,8 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void CtxFtpDriveMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var selectedRow = Convert.ToInt32(dgvFtp.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvFtp.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -556,13 +554,13 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.Ftp))
+                        if (IsStorageUsedInTasks(storage.Id, DefaultParameters.ExternalStorage.Ftp))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
 
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -576,7 +574,7 @@ namespace Db_Backup_Job_Creator.Forms
                     break;
                 case "edit":
 
-                    FrmEdItFtp frm = new FrmEdItFtp(selectedRow);
+                    FrmEditFtp frm = new FrmEditFtp(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadFtpSetting();
@@ -690,14 +688,14 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void LoadMegaUploadSetting()
         {
-            var cloudStoUserSettings = db.CloudStorageSetting.Where(s => s.Type == 5)
+            var storages = db.CloudStorageSetting.Where(s => s.Type == (long)DefaultParameters.ExternalStorage.MegaUpload)
                 .Select(s => new
                 {
                     s.Id,
                     s.BucketName
                 }).ToList();
 
-            dgvMegaUpload.DataSource = cloudStoUserSettings;
+            dgvMegaUpload.DataSource = storages;
             dgvMegaUpload.MouseClick -= dgvMegaUpload_MouseClick;
             dgvMegaUpload.MouseClick += dgvMegaUpload_MouseClick;
         }
@@ -723,8 +721,8 @@ namespace Db_Backup_Job_Creator.Forms
 
         private void CtxMegaUploadMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var selectedRow = Convert.ToInt32(dgvMegaUpload.Rows[_selectedRow].Cells[0].Value);
-            var currentRow = db.CloudStorageSetting.Single(s => s.Id == selectedRow);
+            var storageId = Convert.ToInt32(dgvMegaUpload.Rows[_selectedRow].Cells[0].Value);
+            var storage = db.CloudStorageSetting.Single(s => s.Id == storageId);
 
             switch (e.ClickedItem.Name)
             {
@@ -733,12 +731,12 @@ namespace Db_Backup_Job_Creator.Forms
                             Buttons.YesNo, Icons.Information) ==
                         DialogResult.Yes)
                     {
-                        if (IsStorageUsedInTasks(currentRow.Id, DefaultParameters.ExternalStorage.MegaUpload))
+                        if (IsStorageUsedInTasks(storage.Id, DefaultParameters.ExternalStorage.MegaUpload))
                         {
-                            MessageBox.Show("خطا", _taskInUseMewssage, Buttons.OK, Icons.Information);
+                            MessageBox.Show("خطا", _taskInUseMessage, Buttons.OK, Icons.Information);
                             return;
                         }
-                        db.CloudStorageSetting.Remove(currentRow);
+                        db.CloudStorageSetting.Remove(storage);
                         db.SaveChanges();
                         MessageBox.Show("موفقیت", "اطلاعات با موفقیت حذف شد",
 
@@ -752,7 +750,7 @@ namespace Db_Backup_Job_Creator.Forms
                     break;
                 case "edit":
 
-                    FrmEditMegaUpload frm = new FrmEditMegaUpload(selectedRow);
+                    FrmEditMegaUpload frm = new FrmEditMegaUpload(storageId);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         LoadMegaUploadSetting();

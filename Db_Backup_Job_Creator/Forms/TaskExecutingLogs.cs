@@ -56,7 +56,7 @@ namespace Db_Backup_Job_Creator.Forms
 
                 dgvLogs.DataSource = logs.Select(l => new
                 {
-                    TaskName = l.Tasks.TaskName.Substring("melvalor_".Length),
+                    TaskName = l.Tasks.TaskName.Substring(DefaultParameters.TaskNamePrefix.Length),
                     CreateDate = AutoBackup.ConvertToPersian.Convert(l.CreateDate),
                     FastExec = l.FastExec ? "بله" : "خیر",
                     IsDone = l.IsDone ? "موفق" : "ناموفق",

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using AutoBackup.Helpers;
 using AutoBackup.Model;
+using Db_Backup_Job_Creator.parameter;
 
 namespace Db_Backup_Job_Creator.Forms
 {
@@ -106,7 +107,7 @@ namespace Db_Backup_Job_Creator.Forms
             {
                 db.Tasks.Add(new Tasks
                 {
-                    TaskName = "melvalor_" + txtTaskName.Text.Trim(),
+                    TaskName = DefaultParameters.TaskNamePrefix + txtTaskName.Text.Trim(),
                     TaskTime = dtpTime.Value.ToString(),
                     TaskType = cmbEditFrequency.SelectedItem.ToString(),
                     DestinationFolder = txtRemoteDestinationAddress.Text,

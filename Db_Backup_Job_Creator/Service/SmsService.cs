@@ -18,8 +18,7 @@ namespace Db_Backup_Job_Creator.Service
             DataTable dt = new DataTable();
             try
             {
-                string strSQL = "GetSetting";
-                SqlCommand cmd = new SqlCommand(strSQL, connection);
+                SqlCommand cmd = new SqlCommand("GetSetting", connection);
                 cmd.CommandType = CommandType.StoredProcedure;
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(dt);
@@ -44,24 +43,24 @@ namespace Db_Backup_Job_Creator.Service
             if (!string.IsNullOrEmpty(mobileNumber))
             {
                 DataTable dtRecords = GetSettingTable();
-                var model = dtRecords.Rows.Cast<DataRow>().Select(row => new SmsFromModel
+                var smsAccounts = dtRecords.Rows.Cast<DataRow>().Select(row => new SmsFromModel
                 {
                     SmsUsername = row["SmsUsername"].ToString(),
                     SmsPassword = row["SmsPassword"].ToString()
                 }).ToList();
-                SmsFromModel frommodel = model.FirstOrDefault();
-                if (frommodel == null)
+                SmsFromModel smsAccount = smsAccounts.FirstOrDefault();
+                if (smsAccount == null)
                 {
                     return false;
                 }
-                var db = new RestClient("https://portal.amootsms.com/webservice2.asmx");
-                var rr = new RestRequest("SendWithPattern_REST", Method.POST);
-                rr.AddQueryParameter("UserName", frommodel.SmsUsername);
-                rr.AddQueryParameter("Password", frommodel.SmsPassword);
-                rr.AddQueryParameter("Mobile", mobileNumber);
-                rr.AddQueryParameter("PatternCodeID", "207");
-                rr.AddQueryParameter("PatternValues", message);
-                var response = db.Get(rr);
+                var client = new RestClient("https://portal.amootsms.com/webservice2.asmx");
+                var request = new RestRequest("SendWithPattern_REST", Method.POST);
+                request.AddQueryParameter("UserName", smsAccount.SmsUsername);
+                request.AddQueryParameter("Password", smsAccount.SmsPassword);
+                request.AddQueryParameter("Mobile", mobileNumber);
+                request.AddQueryParameter("PatternCodeID", "207");
+                request.AddQueryParameter("PatternValues", message);
+                var response = client.Get(request);
                 return response.IsSuccessful;
             }
             return false;

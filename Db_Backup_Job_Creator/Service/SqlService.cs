@@ -21,7 +21,7 @@ namespace Db_Backup_Job_Creator.Service
         }
 
 
-        public static bool IaAgentInstalled
+        public static bool IsAgentInstalled
         {
             get
             {

@@ -6,9 +6,9 @@ namespace Db_Backup_Job_Creator.Service
     {
         public static bool IsAppRunInAdminMode()
         {
-            using (var windows = WindowsIdentity.GetCurrent())
+            using (var identity = WindowsIdentity.GetCurrent())
             {
-                WindowsPrincipal principal = new WindowsPrincipal(windows);
+                WindowsPrincipal principal = new WindowsPrincipal(identity);
 
                 return principal.IsInRole(WindowsBuiltInRole.Administrator);
             }

@@ -11,8 +11,8 @@ namespace Db_Backup_Job_Creator.Forms.ExternalStorage
         public FrmAddFtp() : base(DefaultParameters.ExternalStorage.Ftp) { }
     }
 
-    public class FrmEdItFtp : FrmCloudStorageSetting
+    public class FrmEditFtp : FrmCloudStorageSetting
     {
-        public FrmEdItFtp(int id) : base(DefaultParameters.ExternalStorage.Ftp, id) { }
+        public FrmEditFtp(int id) : base(DefaultParameters.ExternalStorage.Ftp, id) { }
     }
 }
