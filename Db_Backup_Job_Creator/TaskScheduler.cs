@@ -117,19 +117,7 @@ namespace Db_Backup_Job_Creator
             using (var context = new MelvalorDbEntities())
             {
                 // Get all records in your table
-                var query = context.Tasks?.AsEnumerable().Select(t => new TaskItems
-                {
-                    Id = t.Id,
-                    TaskName = t.TaskName.Substring(startIndex: DefaultParameters.TaskNamePrefix.Length, length: t.TaskName.Length - DefaultParameters.TaskNamePrefix.Length),
-                    TaskType = t.TaskType,
-                    TaskTime = Convert.ToDateTime(t.TaskTime).ToString("HH:mm"),
-                    CreateDate = ConvertTime.ToShamsiDate(t.TaskTime),
-                    TaskGroup = t.TaskGroups.Title,
-                    IsSyncWithApi = t.IsSyncWithApi.GetValueOrDefault() ? "انجام شده" : "انجام نشده",
-                    BackupType = t.BackUp.FirstOrDefault()?.IsDatabase == true ? "دیتابیس" : t.BackUp.FirstOrDefault()?.IsDatabase == false ? "فایل" : "نا مشخص",
-                    IsActive = t.IsActive,
-                    
-                });
+                var query = context.Tasks?.AsEnumerable().Select(frmMainMenu.ToTaskItems);
 
                 // Materialised inside the using block so the lazy loads finish before the context
                 // is disposed.
@@ -1251,20 +1239,9 @@ namespace Db_Backup_Job_Creator
 
 
 
-            // This projection repeats the one in LoadDataGridView, and the two must stay in step.
-            // It runs after ToList because it cannot be translated to SQL.
-            var taskItems = tasksQuery?.ToList().Select(t => new TaskItems
-            {
-                Id = t.Id,
-                TaskName = t.TaskName.Substring(startIndex: DefaultParameters.TaskNamePrefix.Length, length: t.TaskName.Length - DefaultParameters.TaskNamePrefix.Length),
-                TaskType = t.TaskType,
-                TaskTime = Convert.ToDateTime(t.TaskTime).ToString("HH:mm"),
-                CreateDate = ConvertTime.ToShamsiDate(t.TaskTime),
-                TaskGroup = t.TaskGroups.Title,
-                IsSyncWithApi = t.IsSyncWithApi.GetValueOrDefault() ? "انجام شده" : "انجام نشده",
-                BackupType = t.BackUp.FirstOrDefault()?.IsDatabase == true ? "دیتابیس" : t.BackUp.FirstOrDefault()?.IsDatabase == false ? "فایل" : "نا مشخص",
-                IsActive = t.IsActive
-            }).ToList();
+            // The projection, the same as LoadDataGridView's, runs after ToList because it cannot
+            // be translated to SQL.
+            var taskItems = tasksQuery?.ToList().Select(frmMainMenu.ToTaskItems).ToList();
 
 
             dgvTaskList.DataSource = taskItems;

@@ -270,12 +270,7 @@ namespace Db_Backup_Job_Creator
 
                     // AsEnumerable moves the projection into memory because LINQ to Entities
                     // cannot translate ConvertTime.ToShamsi into SQL.
-                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(t => new SmsItems
-                    {
-                        Id = t.Id,
-                        MobileNumber = t.MobileNumber,
-                        Time = ConvertTime.ToShamsi(t.Time)
-                    }).ToList();
+                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(frmMainMenu.ToSmsItems).ToList();
 
                     FarsiMessageBox.MessageBox.Show("موفقیت", "شماره همراه با موفقیت ثبت شد", FarsiMessageBox.MessageBox.Buttons.OK, FarsiMessageBox.MessageBox.Icons.Information);
 

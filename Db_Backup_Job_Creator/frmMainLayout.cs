@@ -279,12 +279,7 @@ namespace Db_Backup_Job_Creator
             // ConvertTime.ToShamsi runs in memory, where Entity Framework does not have to
             // translate it to SQL.
             var taskId = createBackUpDTO.Task?.Id;
-            dgvSmsList.DataSource = db.TaskMobile.Where(t=>t.TaskId == taskId).AsEnumerable().Select(t => new SmsItems()
-            {
-                Id = t.Id,
-                MobileNumber = t.MobileNumber,
-                Time = ConvertTime.ToShamsi(t.Time),
-            }).ToList();
+            dgvSmsList.DataSource = db.TaskMobile.Where(t=>t.TaskId == taskId).AsEnumerable().Select(frmMainMenu.ToSmsItems).ToList();
 
             // Bound to the first page of results from the context, so later changes appear only
             // after rebinding.
@@ -435,12 +430,7 @@ namespace Db_Backup_Job_Creator
                                         FarsiMessageBox.MessageBox.Icons.Information);
 
 
-                                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(t => new SmsItems()
-                                    {
-                                        Id = t.Id,
-                                        MobileNumber = t.MobileNumber,
-                                        Time = ConvertTime.ToShamsi(t.Time),
-                                    }).ToList();
+                                    dgvSmsList.DataSource = db.TaskMobile.Where(t => t.TaskId == createBackUpDTO.Task.Id).AsEnumerable().Select(frmMainMenu.ToSmsItems).ToList();
                                 }
                             }
                             catch (Exception ex)

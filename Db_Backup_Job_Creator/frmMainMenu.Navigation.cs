@@ -150,7 +150,7 @@ namespace Db_Backup_Job_Creator
         /// <summary>
         /// The time is shown in the Shamsi calendar.
         /// </summary>
-        private static SmsItems ToSmsItems(TaskMobile t)
+        internal static SmsItems ToSmsItems(TaskMobile t)
         {
             return new SmsItems
             {
@@ -160,7 +160,7 @@ namespace Db_Backup_Job_Creator
             };
         }
 
-        private static TaskItems ToTaskItems(Tasks t)
+        internal static TaskItems ToTaskItems(Tasks t)
         {
             var item = new TaskItems
             {
